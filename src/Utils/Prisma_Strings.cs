@@ -1,0 +1,38 @@
+namespace Prisma.Utils
+{
+	class Prisma_Strings
+	{
+		public Prisma_Strings()
+		{
+		}
+		/// <summary>
+		/// Returns the text after the last backslash; a path with no backslash runs the index below
+		/// zero and throws, and a trailing backslash gives an empty string.
+		/// </summary>
+		public string ObtenerNombre(string nombre)
+		{
+			string p;
+			char car='\\';
+			string h="";			
+			p="";
+			int x;
+
+			x=nombre.Length-1;
+			h=nombre[x].ToString();
+			while(!h.Equals(car.ToString()))
+			{
+				x--;
+				h=nombre[x].ToString();
+			}
+
+			x++;
+			while (x<nombre.Length)
+			{
+				p=p+nombre[x];
+				x++;
+			}
+
+			return p;
+		}
+	}
+}
