@@ -78,7 +78,7 @@ namespace Prisma
             view.Devolver_Prisma().representacion = "Magnetita";
             Refresh();
             label11.Text = "MgFe2O4";
-            label5.Text = "MgCr2O4";
+            label5.Text = "Fe3O4";
         }
 
         /// <summary>
@@ -743,7 +743,8 @@ namespace Prisma
 
          /// <summary>
          /// Undo restores the selected samples by setting their Modificados entry to -1 and
-         /// removing their record from ArMod.
+         /// removing their record from ArMod. The list is rebuilt once, after the loop, since a
+         /// rebuild would change CheckedIndices while it is enumerated.
          /// </summary>
          private void button7_Click(object sender, EventArgs e)
          {
@@ -768,12 +769,12 @@ namespace Prisma
                      {
                          Patrones.Modificados[Patrones.ArMod.DatosModificados[index - desplazamiento].indexoriginal] = -1;
                          Patrones.ArMod.BorrarElemento(index - desplazamiento);
-
-                         // This rebuild in the middle of the loop reindexes the list while
-                         // CheckedIndices is being enumerated.
-                         MostrarModificados();
                          desplazamiento++;
                      }
+                     // The records left have moved down, so each sample is linked to its
+                     // record's new place.
+                     for (int i = 0; i < Patrones.ArMod.cantidad_datos; i++)
+                         Patrones.Modificados[Patrones.ArMod.DatosModificados[i].indexoriginal] = i;
                      MostrarModificados();
                  }
              }

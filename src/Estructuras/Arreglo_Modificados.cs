@@ -37,8 +37,7 @@ namespace Prisma.Estructuras
 		}
 
 		/// <summary>
-		/// Shifts later elements down one slot but leaves index unchanged, so the next add writes
-		/// past the live count and the old last slot stays stale.
+		/// Shifts later elements down one slot, so the next add writes just past the live count.
 		/// </summary>
 		public void BorrarElemento(int indice)
 		{
@@ -52,6 +51,7 @@ namespace Prisma.Estructuras
 				}
 
 				cantidad_datos--;			
+				index--;
 			}
 		}
 

@@ -115,25 +115,21 @@ namespace Prisma.Estructuras
         /// </summary>
         public void BorrarPatron(int index)
         {
-            // Deleting the only group resets the counters here; the general block below still runs
-            // and decrements Cantidad_Patrones and indice_patrones once more.
+            // Deleting the only group empties the structure, as QuitarPatrones does; the general
+            // block below then finds no group left.
             if (index == 0 & Cantidad_Patrones == 1)
             {
-                Cantidad_Patrones = 0;
-                Coordenadas.Cantidad_Datos = 0;
-                indice_patrones = -1;
-                Coordenadas.Cantidad_Datos = 0;
-                Coordenadas.indice = -1;
+                QuitarPatrones();
             }
             if (index >= 0 & index < Cantidad_Patrones)
             {
                 int desde = Patron[index, 0];
                 int hasta = Patron[index, 1];
-                // Modification entries of the deleted samples are released first, while their
-                // indices are still valid.
-                for (int i = desde; i <= hasta; i++)
+                // Modification entries of the deleted samples are released first, from the last
+                // record down, so the records still to check keep their places.
+                for (int r = ArMod.cantidad_datos - 1; r >= 0; r--)
                 {
-                    if (Modificados[i] > -1) { ArMod.BorrarElemento(Modificados[i]); }
+                    if (ArMod.DatosModificados[r].indexoriginal >= desde & ArMod.DatosModificados[r].indexoriginal <= hasta) { ArMod.BorrarElemento(r); }
                 }
                 // x is the next free slot, y the first sample of the following group; each later
                 // group is copied from y to x.
@@ -149,6 +145,7 @@ namespace Prisma.Estructuras
                     Patron[i, 2] = Patron[i + 1, 2];
                     Patron[i, 3] = Patron[i + 1, 3];
                     Patron[i, 4] = Patron[i + 1, 4];
+                    Patron[i, 5] = Patron[i + 1, 5];
                     ColoresPatrones[i, 0] = ColoresPatrones[i + 1, 0];
                     ColoresPatrones[i, 1] = ColoresPatrones[i + 1, 1];
                     ColoresPatrones[i, 2] = ColoresPatrones[i + 1, 2];
@@ -156,20 +153,17 @@ namespace Prisma.Estructuras
                     while (y <= Patron[i + 1, 1])
                     {
                         Modificados[x] = Modificados[y];
-                        // Only columns 0..2 of DatosCrudos are moved; columns 3..7 keep whatever
-                        // the slot held before.
-                        DatosCrudos[x, 0] = DatosCrudos[y, 0];
-                        DatosCrudos[x, 1] = DatosCrudos[y, 1];
-                        DatosCrudos[x, 2] = DatosCrudos[y, 2];
+                        for (int k = 0; k < 8; k++)
+                            DatosCrudos[x, k] = DatosCrudos[y, k];
                         NombresMuestras[x] = NombresMuestras[y];
 
-                        Coordenadas.Puntos_M[x, 0] = Coordenadas.Puntos_M[y, 0];
-                        Coordenadas.Puntos_M[x, 1] = Coordenadas.Puntos_M[y, 1];
-                        Coordenadas.Puntos_M[x, 2] = Coordenadas.Puntos_M[y, 2];
-
-                        Coordenadas.Puntos_U[x, 0] = Coordenadas.Puntos_U[y, 0];
-                        Coordenadas.Puntos_U[x, 1] = Coordenadas.Puntos_U[y, 1];
-                        Coordenadas.Puntos_U[x, 2] = Coordenadas.Puntos_U[y, 2];
+                        // The sample moves in all three bases, not only in the one shown.
+                        foreach (Arreglo_Coordenadas_3D c in new[] { Coor_Base0, Coor_Base1, Coor_Base2 })
+                            for (int k = 0; k < 3; k++)
+                            {
+                                c.Puntos_M[x, k] = c.Puntos_M[y, k];
+                                c.Puntos_U[x, k] = c.Puntos_U[y, k];
+                            }
 
                         x++;
                         y++;
@@ -177,8 +171,26 @@ namespace Prisma.Estructuras
                     // Example: deleting a group of samples 0..4 followed by one of 5..9 copies
                     // 5..9 to 0..4 and sets the end index to 4.
                     Patron[i, 1] = x - 1;
-                    Coordenadas.Cantidad_Datos = x;
-                    Coordenadas.indice = x - 1;
+                    foreach (Arreglo_Coordenadas_3D c in new[] { Coor_Base0, Coor_Base1, Coor_Base2 })
+                    {
+                        c.Cantidad_Datos = x;
+                        c.indice = x - 1;
+                        // The projections are made again from the moved points.
+                        c.Proyecciones_M.Limpiar();
+                        c.Proyecciones_U.Limpiar();
+                        for (int k = 0; k < x; k++)
+                        {
+                            c.Proyecciones_M.Proyectar(new[] { c.Puntos_M[k, 0], c.Puntos_M[k, 1], c.Puntos_M[k, 2] });
+                            c.Proyecciones_U.Proyectar(new[] { c.Puntos_U[k, 0], c.Puntos_U[k, 1], c.Puntos_U[k, 2] });
+                        }
+                    }
+                }
+                // The records of the samples that moved down follow them, and each sample is
+                // linked to its record's new place.
+                for (int r = 0; r < ArMod.cantidad_datos; r++)
+                {
+                    if (ArMod.DatosModificados[r].indexoriginal > hasta) ArMod.DatosModificados[r].indexoriginal -= hasta - desde + 1;
+                    Modificados[ArMod.DatosModificados[r].indexoriginal] = r;
                 }
                 Cantidad_Patrones--;
                 indice_patrones--;
@@ -198,12 +210,12 @@ namespace Prisma.Estructuras
             }
         }
         /// <summary>
-        /// Returns the first sample index placed by the spreadsheet loader, 0 if no label column
-        /// was found, or -1 when opening or reading fails.
+        /// Returns the new pattern's row from the spreadsheet loader, or -1 when no label column was
+        /// found, the sheet has no samples, or opening or reading fails.
         /// </summary>
         public int CargarPatronDeArchivoXLS(string NombreArchivo)
         {
-            int index = 0;
+            int index = -1;
             try
             {
                 Archivo.AbrirArchivo(NombreArchivo);
@@ -445,13 +457,19 @@ namespace Prisma.Estructuras
             OpenGL.glDepthFunc(OpenGL.GL_LESS);
             GLU.gluDeleteQuadric(quad);
         }
+        /// <summary>
+        /// Empties all three bases, since every load adds its samples to each of them.
+        /// </summary>
         public void QuitarPatrones()
         {
             Cantidad_Patrones = 0;
-            Coordenadas.Limpiar();
             indice_patrones = -1;
-            Coordenadas.Proyecciones_U.Limpiar();
-            Coordenadas.Proyecciones_M.Limpiar();
+            foreach (Arreglo_Coordenadas_3D c in new[] { Coor_Base0, Coor_Base1, Coor_Base2 })
+            {
+                c.Limpiar();
+                c.Proyecciones_U.Limpiar();
+                c.Proyecciones_M.Limpiar();
+            }
         }
         /// <summary>
         /// Same as DibujarPatrones, but highlights sample seleccion; it ignores the representation

@@ -169,7 +169,7 @@ namespace Prisma.Utils
             else return -1;
         }
         /// <summary>
-        /// Reads rows from 2 down until the "sample" column is empty. It returns 0 without touching
+        /// Reads rows from 2 down until the "sample" column is empty. It returns -1 without touching
         /// Patrones when row 2 has no sample, and otherwise returns the new pattern index. The rep
         /// argument follows the codes from BuscarEtiquetas: 0 reads MgFe2O4 and Fe3O4, 1 reads
         /// MgTiO4 and Fe2TiO4, and 2 reads both.
@@ -301,7 +301,7 @@ namespace Prisma.Utils
                 return Patrones.indice_patrones;
             }
             else
-                return 0;
+                return -1;
         }
         /// <summary>
         /// Release failures are swallowed so that closing can go on. Setting o to null clears only

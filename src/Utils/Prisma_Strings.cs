@@ -6,13 +6,14 @@ namespace Prisma.Utils
 		{
 		}
 		/// <summary>
-		/// Returns the text after the last backslash; a path with no backslash runs the index below
-		/// zero and throws, and a trailing backslash gives an empty string.
+		/// Returns the text after the last directory separator (a backslash on Windows); a path with
+		/// no separator runs the index below zero and throws, and a trailing separator gives an
+		/// empty string.
 		/// </summary>
 		public string ObtenerNombre(string nombre)
 		{
 			string p;
-			char car='\\';
+			char car=System.IO.Path.DirectorySeparatorChar;
 			string h="";			
 			p="";
 			int x;
