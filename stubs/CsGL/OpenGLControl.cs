@@ -53,6 +53,11 @@ namespace CsGL.OpenGL
             MakeCurrent();
             InitGLContext();
             OnSizeChanged(EventArgs.Empty);
+            // Mono's Refresh of a form repaints only the form and its own children; a GL
+            // control further down is repainted with the form, as it is on Windows.
+            Form form = FindForm();
+            if (form != null && form != Parent)
+                form.Paint += (s, a) => Invalidate();
         }
 
         protected override void OnHandleDestroyed(EventArgs e)

@@ -150,8 +150,7 @@ namespace Prisma.Tests
         /// <summary>What the control shows on the screen, where its parent does not clip it.</summary>
         public static Bitmap Captura(Control c)
         {
-            Esperar(100);
-            c.Refresh();
+            Esperar(200);
             Size visible = Rectangle.Intersect(c.Bounds, c.Parent.ClientRectangle).Size;
             Bitmap b = new Bitmap(visible.Width, visible.Height);
             using (Graphics g = Graphics.FromImage(b))
