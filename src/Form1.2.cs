@@ -1137,6 +1137,17 @@ namespace Prisma
             view.Refresh();
         }
 
+        /// <summary>
+        /// Mono's ListView raises DoubleClick only over an item, where the first click has already
+        /// opened the colour dialog, so there a double-click on the list's empty part is taken from
+        /// its second MouseDown.
+        /// </summary>
+        private void listView1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Clicks == 2 && listView1.GetItemAt(e.X, e.Y) == null && Type.GetType("Mono.Runtime") != null)
+                listBox1_DoubleClick(sender, e);
+        }
+
         private void Form1_Load(object sender, EventArgs e)
         {
 

@@ -54,7 +54,10 @@ namespace Prisma.Tests
             Assert.Equal(1, P.Cantidad_Patrones);
             Assert.Single(lista.Items);
 
-            Assert.Contains("only supports MAGNETITE", Ui.Cargar(f, "magnetita.xls").Single());
+            // A double-click on the list's empty part loads as well.
+            var mensajes = Ui.Responder(Ui.Ruta(Ui.C<OpenFileDialog>(f, "openFileDialog1"), Ui.Datos("magnetita.xls")), Ui.Pulsar("OK"));
+            Ui.Evento(lista, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 100, 120, 0));
+            Assert.Contains("only supports MAGNETITE", mensajes.Single());
             Assert.Contains("only supports ULVOSPINEL", Ui.Cargar(f, "ulvoespinelo.xls").Single());
             Assert.Equal(new[] { 0, 1 }, new[] { P.Patron[1, 5], P.Patron[2, 5] });
             Assert.Equal(new[] { 4, 5, 6, 7 }, new[] { P.Patron[1, 0], P.Patron[1, 1], P.Patron[2, 0], P.Patron[2, 1] });
@@ -66,7 +69,7 @@ namespace Prisma.Tests
             for (int i = 3; i < 10; i++)
                 Ui.Cargar(f, "magnetita.xls");
             Assert.Equal(10, lista.Items.Count);
-            var mensajes = Ui.Responder(Ui.Pulsar("OK"));
+            mensajes = Ui.Responder(Ui.Pulsar("OK"));
             Ui.Clic(f, "button8");
             Assert.Equal("No se pueden ingresar mas de 10 patrones", mensajes.Single());
             Assert.Equal(10, P.Cantidad_Patrones);
