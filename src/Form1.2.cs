@@ -734,11 +734,10 @@ namespace Prisma
             // The bitmap matches the view's size, so the copy below fills it exactly.
             Bitmap imagen = new Bitmap(bounds.Width, bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
             Graphics graphics = Graphics.FromImage(imagen);
-            // CopyFromScreen takes screen coordinates. The view's position is relative to the
-            // form, so the form's Left and Top are added, plus the top tool strip's height. The
-            // capture runs before the save dialog opens, so the dialog does not appear in the
-            // image. Anything else covering the view at that moment does appear.
-            graphics.CopyFromScreen(bounds.Left + this.Left, this.Top + bounds.Top + TopToolStripPanel.Height, 0, 0, bounds.Size);
+            // CopyFromScreen takes screen coordinates, so the copy starts at the view's own top-left
+            // corner on screen. The capture runs before the save dialog opens, so the dialog does
+            // not appear in the image. Anything else covering the view at that moment does appear.
+            graphics.CopyFromScreen(view.PointToScreen(Point.Empty), Point.Empty, bounds.Size);
             IMGname = "captura.jpg";
             try
             {
@@ -1140,9 +1139,9 @@ namespace Prisma
         /// <summary>
         /// Mono's ListView raises DoubleClick only over an item, where the first click has already
         /// opened the colour dialog, so there a double-click on the list's empty part is taken from
-        /// its second MouseDown.
+        /// its second MouseUp: once the mouse is released, so the next click counts as a single one.
         /// </summary>
-        private void listView1_MouseDown(object sender, MouseEventArgs e)
+        private void listView1_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Clicks == 2 && listView1.GetItemAt(e.X, e.Y) == null && Type.GetType("Mono.Runtime") != null)
                 listBox1_DoubleClick(sender, e);

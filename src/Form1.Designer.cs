@@ -624,7 +624,7 @@ namespace Prisma
             this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseClick);
             this.listView1.DoubleClick += new System.EventHandler(this.listBox1_DoubleClick);
-            this.listView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDown);
+            this.listView1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseUp);
             this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
             // 
             // Nombre
@@ -651,7 +651,7 @@ namespace Prisma
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(6, 174);
             this.label1.Name = "label1";
-            this.label1.Text = "Tamaño   Figura                      Ver  Ocultar  Borrar";
+            this.label1.Text = "Tamaño   Figura                                   Ver  Ocultar  Borrar";
             this.label1.Click += new System.EventHandler(this.label1_Click);
             // 
             // tamaño0
@@ -736,7 +736,7 @@ namespace Prisma
             // Ocultar0
             // 
             this.Ocultar0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar0.Location = new System.Drawing.Point(228, 194);
+            this.Ocultar0.Location = new System.Drawing.Point(236, 194);
             this.Ocultar0.Name = "Ocultar0";
             this.Ocultar0.Size = new System.Drawing.Size(20, 20);
             this.Ocultar0.TabStop = false;
@@ -746,7 +746,7 @@ namespace Prisma
             // del0
             // 
             this.del0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del0.Location = new System.Drawing.Point(258, 194);
+            this.del0.Location = new System.Drawing.Point(281, 194);
             this.del0.Name = "del0";
             this.del0.Size = new System.Drawing.Size(20, 20);
             this.del0.TabStop = false;
@@ -835,7 +835,7 @@ namespace Prisma
             // Ocultar1
             // 
             this.Ocultar1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar1.Location = new System.Drawing.Point(228, 224);
+            this.Ocultar1.Location = new System.Drawing.Point(236, 224);
             this.Ocultar1.Name = "Ocultar1";
             this.Ocultar1.Size = new System.Drawing.Size(20, 20);
             this.Ocultar1.TabStop = false;
@@ -845,7 +845,7 @@ namespace Prisma
             // del1
             // 
             this.del1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del1.Location = new System.Drawing.Point(258, 224);
+            this.del1.Location = new System.Drawing.Point(281, 224);
             this.del1.Name = "del1";
             this.del1.Size = new System.Drawing.Size(20, 20);
             this.del1.TabStop = false;
@@ -934,7 +934,7 @@ namespace Prisma
             // Ocultar2
             // 
             this.Ocultar2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar2.Location = new System.Drawing.Point(228, 254);
+            this.Ocultar2.Location = new System.Drawing.Point(236, 254);
             this.Ocultar2.Name = "Ocultar2";
             this.Ocultar2.Size = new System.Drawing.Size(20, 20);
             this.Ocultar2.TabStop = false;
@@ -944,7 +944,7 @@ namespace Prisma
             // del2
             // 
             this.del2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del2.Location = new System.Drawing.Point(258, 254);
+            this.del2.Location = new System.Drawing.Point(281, 254);
             this.del2.Name = "del2";
             this.del2.Size = new System.Drawing.Size(20, 20);
             this.del2.TabStop = false;
@@ -1033,7 +1033,7 @@ namespace Prisma
             // Ocultar3
             // 
             this.Ocultar3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar3.Location = new System.Drawing.Point(228, 284);
+            this.Ocultar3.Location = new System.Drawing.Point(236, 284);
             this.Ocultar3.Name = "Ocultar3";
             this.Ocultar3.Size = new System.Drawing.Size(20, 20);
             this.Ocultar3.TabStop = false;
@@ -1043,7 +1043,7 @@ namespace Prisma
             // del3
             // 
             this.del3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del3.Location = new System.Drawing.Point(258, 284);
+            this.del3.Location = new System.Drawing.Point(281, 284);
             this.del3.Name = "del3";
             this.del3.Size = new System.Drawing.Size(20, 20);
             this.del3.TabStop = false;
@@ -1132,7 +1132,7 @@ namespace Prisma
             // Ocultar4
             // 
             this.Ocultar4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar4.Location = new System.Drawing.Point(228, 314);
+            this.Ocultar4.Location = new System.Drawing.Point(236, 314);
             this.Ocultar4.Name = "Ocultar4";
             this.Ocultar4.Size = new System.Drawing.Size(20, 20);
             this.Ocultar4.TabStop = false;
@@ -1142,7 +1142,7 @@ namespace Prisma
             // del4
             // 
             this.del4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del4.Location = new System.Drawing.Point(258, 314);
+            this.del4.Location = new System.Drawing.Point(281, 314);
             this.del4.Name = "del4";
             this.del4.Size = new System.Drawing.Size(20, 20);
             this.del4.TabStop = false;
@@ -1231,7 +1231,7 @@ namespace Prisma
             // Ocultar5
             // 
             this.Ocultar5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar5.Location = new System.Drawing.Point(228, 344);
+            this.Ocultar5.Location = new System.Drawing.Point(236, 344);
             this.Ocultar5.Name = "Ocultar5";
             this.Ocultar5.Size = new System.Drawing.Size(20, 20);
             this.Ocultar5.TabStop = false;
@@ -1241,7 +1241,7 @@ namespace Prisma
             // del5
             // 
             this.del5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del5.Location = new System.Drawing.Point(258, 344);
+            this.del5.Location = new System.Drawing.Point(281, 344);
             this.del5.Name = "del5";
             this.del5.Size = new System.Drawing.Size(20, 20);
             this.del5.TabStop = false;
@@ -1330,7 +1330,7 @@ namespace Prisma
             // Ocultar6
             // 
             this.Ocultar6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar6.Location = new System.Drawing.Point(228, 374);
+            this.Ocultar6.Location = new System.Drawing.Point(236, 374);
             this.Ocultar6.Name = "Ocultar6";
             this.Ocultar6.Size = new System.Drawing.Size(20, 20);
             this.Ocultar6.TabStop = false;
@@ -1340,7 +1340,7 @@ namespace Prisma
             // del6
             // 
             this.del6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del6.Location = new System.Drawing.Point(258, 374);
+            this.del6.Location = new System.Drawing.Point(281, 374);
             this.del6.Name = "del6";
             this.del6.Size = new System.Drawing.Size(20, 20);
             this.del6.TabStop = false;
@@ -1429,7 +1429,7 @@ namespace Prisma
             // Ocultar7
             // 
             this.Ocultar7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar7.Location = new System.Drawing.Point(228, 404);
+            this.Ocultar7.Location = new System.Drawing.Point(236, 404);
             this.Ocultar7.Name = "Ocultar7";
             this.Ocultar7.Size = new System.Drawing.Size(20, 20);
             this.Ocultar7.TabStop = false;
@@ -1439,7 +1439,7 @@ namespace Prisma
             // del7
             // 
             this.del7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del7.Location = new System.Drawing.Point(258, 404);
+            this.del7.Location = new System.Drawing.Point(281, 404);
             this.del7.Name = "del7";
             this.del7.Size = new System.Drawing.Size(20, 20);
             this.del7.TabStop = false;
@@ -1528,7 +1528,7 @@ namespace Prisma
             // Ocultar8
             // 
             this.Ocultar8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar8.Location = new System.Drawing.Point(228, 434);
+            this.Ocultar8.Location = new System.Drawing.Point(236, 434);
             this.Ocultar8.Name = "Ocultar8";
             this.Ocultar8.Size = new System.Drawing.Size(20, 20);
             this.Ocultar8.TabStop = false;
@@ -1538,7 +1538,7 @@ namespace Prisma
             // del8
             // 
             this.del8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del8.Location = new System.Drawing.Point(258, 434);
+            this.del8.Location = new System.Drawing.Point(281, 434);
             this.del8.Name = "del8";
             this.del8.Size = new System.Drawing.Size(20, 20);
             this.del8.TabStop = false;
@@ -1627,7 +1627,7 @@ namespace Prisma
             // Ocultar9
             // 
             this.Ocultar9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Ocultar9.Location = new System.Drawing.Point(228, 464);
+            this.Ocultar9.Location = new System.Drawing.Point(236, 464);
             this.Ocultar9.Name = "Ocultar9";
             this.Ocultar9.Size = new System.Drawing.Size(20, 20);
             this.Ocultar9.TabStop = false;
@@ -1637,7 +1637,7 @@ namespace Prisma
             // del9
             // 
             this.del9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.del9.Location = new System.Drawing.Point(258, 464);
+            this.del9.Location = new System.Drawing.Point(281, 464);
             this.del9.Name = "del9";
             this.del9.Size = new System.Drawing.Size(20, 20);
             this.del9.TabStop = false;

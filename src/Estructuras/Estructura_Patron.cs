@@ -472,8 +472,7 @@ namespace Prisma.Estructuras
             }
         }
         /// <summary>
-        /// Same as DibujarPatrones, but highlights sample seleccion; it ignores the representation
-        /// flag in Patron[j, 5].
+        /// Same as DibujarPatrones, but highlights sample seleccion.
         /// </summary>
         public void DibujarPatronesConSeleccion(int radio_esfera, Materiales.Mis_Materiales mat, uint mode, int seleccion, string rep)
         {
@@ -488,15 +487,10 @@ namespace Prisma.Estructuras
             GLU.gluQuadricOrientation(quad, GLU.GLU_OUTSIDE);
             OpenGL.glDepthFunc(OpenGL.GL_ALWAYS);
             OpenGL.glEnable(OpenGL.GL_BLEND);
-            // Sample 0 is drawn before the loop's per-sample check runs, so its highlight is
-            // chosen here.
-            if (seleccion == 0)
-                mat.materialElemSeleccionado();
-            else
-                mat.materialElemNoSeleccionado(ColoresPatrones[0, 0] / 256f, ColoresPatrones[0, 1] / 256f, ColoresPatrones[0, 2] / 256f);
             while (j < Cantidad_Patrones)
             {
-                if (Patron[j, 2] == 1)
+                bool A =(Patron[j, 5] == 2 | (rep == "Magnetita" & Patron[j, 5] == 0 | rep == "Ulvoespinelo" & Patron[j, 5] == 1));
+                if (Patron[j, 2] == 1 & A)
                 {
                     x = Patron[j, 0];
                     color = Patron[j, 3];
@@ -505,6 +499,11 @@ namespace Prisma.Estructuras
                         while (x <= Patron[j, 1])
                         {
                             if (mode == OpenGL.GL_SELECT) OpenGL.glLoadName((uint)x);
+                            // Picks the material for this sample, from its own group.
+                            if (seleccion == x)
+                                mat.materialElemSeleccionado();
+                            else
+                                mat.materialElemNoSeleccionado(ColoresPatrones[j, 0] / 256f, ColoresPatrones[j, 1] / 256f, ColoresPatrones[j, 2] / 256f);
                             OpenGL.glPushMatrix();
                             GLU.gluLookAt(Camara.camara.eye_x, Camara.camara.eye_y, Camara.camara.eye_z, Camara.camara.centro_x, Camara.camara.centro_y, Camara.camara.centro_z, 0, 0, Camara.camara.up);
                             OpenGL.glTranslatef(Coordenadas.X(x, rep), Coordenadas.Y(x, rep), Coordenadas.Z(x, rep));
@@ -542,12 +541,6 @@ namespace Prisma.Estructuras
                             }
                             OpenGL.glPopMatrix();
                             x++;
-                            // Picks the material for the next sample, x having just been
-                            // incremented.
-                            if (seleccion == x)
-                                mat.materialElemSeleccionado();
-                            else
-                                mat.materialElemNoSeleccionado(ColoresPatrones[j, 0] / 256f, ColoresPatrones[j, 1] / 256f, ColoresPatrones[j, 2] / 256f);
                         }
                     }
                 }

@@ -56,7 +56,7 @@ namespace Prisma.Tests
 
             // A double-click on the list's empty part loads as well.
             var mensajes = Ui.Responder(Ui.Ruta(Ui.C<OpenFileDialog>(f, "openFileDialog1"), Ui.Datos("magnetita.xls")), Ui.Pulsar("OK"));
-            Ui.Evento(lista, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 100, 120, 0));
+            Ui.Evento(lista, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 2, 100, 120, 0));
             Assert.Contains("only supports MAGNETITE", mensajes.Single());
             Assert.Contains("only supports ULVOSPINEL", Ui.Cargar(f, "ulvoespinelo.xls").Single());
             Assert.Equal(new[] { 0, 1 }, new[] { P.Patron[1, 5], P.Patron[2, 5] });
@@ -246,6 +246,26 @@ namespace Prisma.Tests
         });
 
         [Fact]
+        public void SelectSample_OtherPatternsKeepTheirColour_AndOneTheRepresentationHidesStaysHidden() => Ui.Run(() =>
+        {
+            Form1 f = Ui.Abrir();
+            MyView v = Vista(f);
+            Func<Color, bool> magenta = c => c.R == 220 && c.G == 5 && c.B == 235;
+            Ui.Cargar(f, "ambas.xls");
+            Ui.Cargar(f, "magnetita.xls");
+            Bitmap antes = Ui.Captura(v);
+            Point marcador = Ui.Pixeles(antes, Ui.Negro).First();
+            Ui.Evento(v, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, marcador.X, marcador.Y, 0));
+            Ui.Evento(v, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, marcador.X, marcador.Y, 0));
+            Assert.InRange(v.getSeleccion(), 0, 3);
+            Assert.Equal(Ui.Pixeles(antes, magenta), Ui.Pixeles(Ui.Captura(v), magenta));
+            // The second pattern has no Ulvoespinelo fractions, so it is not drawn there.
+            Ui.Clic(f, "ulvo_button");
+            Assert.InRange(v.getSeleccion(), 0, 3);
+            Assert.Empty(Ui.Pixeles(Ui.Captura(v), magenta));
+        });
+
+        [Fact]
         public void EditSample_ChangesThatMarkerAlone_CancelRestores_ConfirmLists() => Ui.Run(() =>
         {
             Form1 f = Ui.Abrir();
@@ -364,8 +384,22 @@ namespace Prisma.Tests
             Ui.Clic(f, "toolStripButton5");
             byte[] jpeg = File.ReadAllBytes(ruta);
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
-            using (Image imagen = Image.FromFile(ruta))
+            Bitmap vista = Ui.Captura(Vista(f));
+            using (Bitmap imagen = new Bitmap(ruta))
+            {
                 Assert.Equal(Vista(f).Size, imagen.Size);
+                // From its top row to its bottom row, the left half of the JPEG is the view as it
+                // stands on screen, within JPEG noise.
+                double diferencia = 0;
+                int n = 0;
+                for (int x = 0; x < vista.Width / 2; x += 2)
+                    for (int y = 0; y < vista.Height; y += 2, n++)
+                    {
+                        Color a = vista.GetPixel(x, y), b = imagen.GetPixel(x, y);
+                        diferencia += Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B);
+                    }
+                Assert.InRange(diferencia / n, 0, 10);
+            }
         });
 
         [Fact]
