@@ -796,6 +796,8 @@ namespace Prisma
          private void del0_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(0);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -803,6 +805,8 @@ namespace Prisma
          private void del1_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(1);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -810,6 +814,8 @@ namespace Prisma
          private void del2_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(2);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -817,6 +823,8 @@ namespace Prisma
          private void del3_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(3);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -824,6 +832,8 @@ namespace Prisma
          private void del4_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(4);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -831,6 +841,8 @@ namespace Prisma
          private void del5_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(5);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -838,6 +850,8 @@ namespace Prisma
          private void del6_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(6);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -845,6 +859,8 @@ namespace Prisma
          private void del7_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(7);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -852,6 +868,8 @@ namespace Prisma
          private void del8_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(8);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }
@@ -859,6 +877,8 @@ namespace Prisma
          private void del9_Click(object sender, EventArgs e)
          {
              Patrones.BorrarPatron(9);
+             view.NoSelec();
+             MostrarModificados();
              this.Actualizar_Listbox();
              Refresh();
          }

@@ -119,6 +119,26 @@ namespace Prisma.Tests
         });
 
         [Fact]
+        public void DeletePattern_DropsTheSelectionAndTheEditsOfItsSamples() => Ui.Run(() =>
+        {
+            Form1 f = Ui.Abrir();
+            MyView v = Vista(f);
+            Ui.Cargar(f, "ambas.xls");
+            Ui.Cargar(f, "magnetita.xls");
+            v.setSeleccion(0);
+            Pestaña(f, 1);
+            Ui.Clic(f, "boton_edicion");
+            f.tamaño_sel.Value = 2;
+            Ui.Clic(f, "button3");
+            v.setSeleccion(3);
+            Pestaña(f, 0);
+            Ui.Clic(f, "del0");
+            Assert.Equal(-1, v.getSeleccion());
+            Assert.Empty(Ui.C<CheckedListBox>(f, "ListaModificados").Items);
+            Assert.NotEmpty(Ui.Pixeles(Ui.Captura(v), c => c.R == 220 && c.G == 5 && c.B == 235));
+        });
+
+        [Fact]
         public void ViewToggles_GridLabelsProjectionPlatformAndPrism() => Ui.Run(() =>
         {
             Form1 f = Ui.Abrir();
