@@ -256,6 +256,7 @@ namespace Prisma.Prisma_Viewers
 		public void NoSelec()
 		{
 			seleccion=-1;
+			form.sel_panel.Enabled=false;
 			form.inicializar_panel_seleccion();
 			this.Refresh();
 		}

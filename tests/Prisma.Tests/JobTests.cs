@@ -134,6 +134,7 @@ namespace Prisma.Tests
             Pestaña(f, 0);
             Ui.Clic(f, "del0");
             Assert.Equal(-1, v.getSeleccion());
+            Assert.False(f.sel_panel.Enabled);
             Assert.Empty(Ui.C<CheckedListBox>(f, "ListaModificados").Items);
             Assert.NotEmpty(Ui.Pixeles(Ui.Captura(v), c => c.R == 220 && c.G == 5 && c.B == 235));
         });
