@@ -226,14 +226,13 @@ namespace Prisma
                     Ocultar0.Enabled = true;
                     Ver0.Enabled = true;
                     // Column 2 of Patron holds the visibility flag. When it is 1 both Ocultar and
-                    // Ver are shown. Otherwise only Ver is hidden and Ocultar keeps whatever
-                    // visibility it had.
+                    // Ver are shown. Otherwise only Ver is shown, to bring the hidden set back.
                     if (Patrones.Patron[i, 2] == 1)
                     {
                         Ocultar0.Visible = true;
                         Ver0.Visible = true;
                     }
-                    else Ver0.Visible = false;
+                    else Ver0.Visible = true;
                     del0.Visible = true;
                     tamaño0.Visible = true;
                     figura0.Visible = true;
@@ -272,7 +271,7 @@ namespace Prisma
                         Ocultar1.Visible = true;
                         Ver1.Visible = true;
                     }
-                    else Ver1.Visible = false;
+                    else Ver1.Visible = true;
                     del1.Visible = true;
                     tamaño1.Visible = true;
                     figura1.Visible = true;
@@ -307,7 +306,7 @@ namespace Prisma
                         Ocultar2.Visible = true;
                         Ver2.Visible = true;
                     }
-                    else Ver2.Visible = false;
+                    else Ver2.Visible = true;
                     del2.Visible = true;
                     tamaño2.Visible = true;
                     figura2.Visible = true;
@@ -342,7 +341,7 @@ namespace Prisma
                         Ocultar3.Visible = true;
                         Ver3.Visible = true;
                     }
-                    else Ver3.Visible = false;
+                    else Ver3.Visible = true;
                     del3.Visible = true;
                     tamaño3.Visible = true;
                     figura3.Visible = true;
@@ -377,7 +376,7 @@ namespace Prisma
                         Ocultar4.Visible = true;
                         Ver4.Visible = true;
                     }
-                    else Ver4.Visible = false;
+                    else Ver4.Visible = true;
                     del4.Visible = true;
                     tamaño4.Visible = true;
                     figura4.Visible = true;
@@ -412,7 +411,7 @@ namespace Prisma
                         Ocultar5.Visible = true;
                         Ver5.Visible = true;
                     }
-                    else Ver5.Visible = false;
+                    else Ver5.Visible = true;
                     del5.Visible = true;
                     tamaño5.Visible = true;
                     figura5.Visible = true;
@@ -447,7 +446,7 @@ namespace Prisma
                         Ocultar6.Visible = true;
                         Ver6.Visible = true;
                     }
-                    else Ver6.Visible = false;
+                    else Ver6.Visible = true;
                     del6.Visible = true;
                     tamaño6.Visible = true;
                     figura6.Visible = true;
@@ -482,7 +481,7 @@ namespace Prisma
                         Ocultar7.Visible = true;
                         Ver7.Visible = true;
                     }
-                    else Ver7.Visible = false;
+                    else Ver7.Visible = true;
                     del7.Visible = true;
                     tamaño7.Visible = true;
                     figura7.Visible = true;
@@ -517,7 +516,7 @@ namespace Prisma
                         Ocultar8.Visible = true;
                         Ver8.Visible = true;
                     }
-                    else Ver8.Visible = false;
+                    else Ver8.Visible = true;
                     del8.Visible = true;
                     tamaño8.Visible = true;
                     figura8.Visible = true;
@@ -552,7 +551,7 @@ namespace Prisma
                         Ocultar9.Visible = true;
                         Ver9.Visible = true;
                     }
-                    else Ver9.Visible = false;
+                    else Ver9.Visible = true;
                     del9.Visible = true;
                     tamaño9.Visible = true;
                     figura9.Visible = true;
@@ -738,6 +737,7 @@ namespace Prisma
             // corner on screen. The capture runs before the save dialog opens, so the dialog does
             // not appear in the image. Anything else covering the view at that moment does appear.
             graphics.CopyFromScreen(view.PointToScreen(Point.Empty), Point.Empty, bounds.Size);
+            graphics.Dispose();
             IMGname = "captura.jpg";
             try
             {
@@ -759,6 +759,7 @@ namespace Prisma
             if (IMGname != null)
                 imagen.Save(IMGname, System.Drawing.Imaging.ImageFormat.Jpeg);
             else Console.Out.WriteLine("ERROR AL GUARDAR ARCHIVO");
+            imagen.Dispose();
         }
 
         /// <summary>
@@ -808,10 +809,13 @@ namespace Prisma
 
                         item1 = new ListViewItem();
 
-                        // Two more empty columns are added on every successful load. The Details
-                        // view needs the second column so the colour sub-item can be seen.
-                        listView1.Columns.Add("");
-                        listView1.Columns.Add("");
+                        // Two empty columns are added while the list has fewer than two. The
+                        // Details view needs the second column so the colour sub-item can be seen.
+                        if (listView1.Columns.Count < 2)
+                        {
+                            listView1.Columns.Add("");
+                            listView1.Columns.Add("");
+                        }
                       
                         item1.Text = nombre;
                         item2.BackColor = color;

@@ -782,13 +782,15 @@ namespace Prisma
          }
 
          /// <summary>
-         /// Always deletes pattern 1, whatever pattern is current, and it refreshes the modified
-         /// list rather than the pattern listbox.
+         /// Deletes the pattern of the selected sample, as its row's delete box does; with no
+         /// sample selected nothing is deleted.
          /// </summary>
          private void borrarpatron_Click(object sender, EventArgs e)
          {
-             Patrones.BorrarPatron(1);
+             Patrones.BorrarPatron(Patrones.AQuePatronPertenece(view.getSeleccion()));
+             view.NoSelec();
              MostrarModificados();
+             this.Actualizar_Listbox();
              Refresh();
 
          }

@@ -42,6 +42,7 @@ namespace Prisma
 
         public override void MouseEvent(Mouse.Event e, int dx, int dy)
         {
+            lastEvent = e.type.ToString();
             if (e.type.ToString() == "WHEEL")
             {
                 // A negative wheel value zooms with the plus key's name and a positive one with

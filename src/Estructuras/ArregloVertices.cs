@@ -14,9 +14,7 @@ namespace Prisma.Estructuras
         }
         public void InitVertices()
         {
-            // The loop stops at i < 7, so row 7 is not touched here. It is still zero from new
-            // float[8,3] but keeps its value when InitVertices is called again.
-            for(int i=0; i<7; i++ )
+            for(int i=0; i<8; i++ )
             {
                 vertices[i, 0] = 0;
                 vertices[i, 1] = 0;

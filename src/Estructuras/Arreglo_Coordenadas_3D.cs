@@ -101,7 +101,7 @@ namespace Prisma.Estructuras
         }
         /// <summary>
         /// Draws every point as a fixed-size cone regardless of radio_esfera; depth test is set to
-        /// GL_ALWAYS and not restored here.
+        /// GL_ALWAYS and restored to GL_LESS at the end.
         /// </summary>
         public void DibujarPuntos(int radio_esfera, Materiales.Mis_Materiales mat, uint mode)
         {
@@ -122,6 +122,7 @@ namespace Prisma.Estructuras
                 i++;
             }
             OpenGL.glDisable(OpenGL.GL_BLEND);
+            OpenGL.glDepthFunc(OpenGL.GL_LESS);
             GLU.gluDeleteQuadric(quad);
         }
         public void DibujarPuntos(int radio_esfera, Materiales.Mis_Materiales mat, int desde, int hasta)

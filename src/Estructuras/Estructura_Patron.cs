@@ -135,8 +135,8 @@ namespace Prisma.Estructuras
                 // group is copied from y to x.
                 int x = desde;
                 int y = hasta + 1;
-                // With a single group this loop never runs, so the sample count is not changed by
-                // this block.
+                // Deleting the last group runs this loop no times; the counts below then end at
+                // its first sample.
                 for (int i = index; i < Cantidad_Patrones - 1; i++)
                 {
                     Patron[i, 0] = x;
@@ -171,18 +171,18 @@ namespace Prisma.Estructuras
                     // Example: deleting a group of samples 0..4 followed by one of 5..9 copies
                     // 5..9 to 0..4 and sets the end index to 4.
                     Patron[i, 1] = x - 1;
-                    foreach (Arreglo_Coordenadas_3D c in new[] { Coor_Base0, Coor_Base1, Coor_Base2 })
+                }
+                foreach (Arreglo_Coordenadas_3D c in new[] { Coor_Base0, Coor_Base1, Coor_Base2 })
+                {
+                    c.Cantidad_Datos = x;
+                    c.indice = x - 1;
+                    // The projections are made again from the moved points.
+                    c.Proyecciones_M.Limpiar();
+                    c.Proyecciones_U.Limpiar();
+                    for (int k = 0; k < x; k++)
                     {
-                        c.Cantidad_Datos = x;
-                        c.indice = x - 1;
-                        // The projections are made again from the moved points.
-                        c.Proyecciones_M.Limpiar();
-                        c.Proyecciones_U.Limpiar();
-                        for (int k = 0; k < x; k++)
-                        {
-                            c.Proyecciones_M.Proyectar(new[] { c.Puntos_M[k, 0], c.Puntos_M[k, 1], c.Puntos_M[k, 2] });
-                            c.Proyecciones_U.Proyectar(new[] { c.Puntos_U[k, 0], c.Puntos_U[k, 1], c.Puntos_U[k, 2] });
-                        }
+                        c.Proyecciones_M.Proyectar(new[] { c.Puntos_M[k, 0], c.Puntos_M[k, 1], c.Puntos_M[k, 2] });
+                        c.Proyecciones_U.Proyectar(new[] { c.Puntos_U[k, 0], c.Puntos_U[k, 1], c.Puntos_U[k, 2] });
                     }
                 }
                 // The records of the samples that moved down follow them, and each sample is
@@ -241,7 +241,10 @@ namespace Prisma.Estructuras
         }
         /// <summary>
         /// Reads whitespace-separated numbers, one sample per line, into DatosCrudos starting at
-        /// the current sample count; returns the new group's row, or 0 on any read or parse error.
+        /// the current sample count, and adds each sample's point in the "Magnetita"
+        /// representation to the three bases; blank lines are skipped. Returns the new group's
+        /// row, or -1 for a file with no sample or on any read or parse error, which drops the
+        /// group again.
         /// </summary>
         public int CargarPatronDeArchivo(string NombreArchivo)
         {
@@ -251,22 +254,21 @@ namespace Prisma.Estructuras
             float numero = 0;
             int k;
             bool errormsg;
-            float[] dato = new float[6];
-            int index = 0;
+            float[] dato = new float[8];
+            int index = -1;
             errormsg = false;
+            System.IO.StreamReader leerarchivo = null;
             try
             {
                 System.IO.FileStream filestruct;
                 filestruct = new System.IO.FileStream(NombreArchivo, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                System.IO.StreamReader leerarchivo;
                 leerarchivo = new System.IO.StreamReader(filestruct);
-                // An empty file creates no group, yet the check after the read loop still uses
-                // indice_patrones.
+                // An empty file creates no group and leaves index at -1.
                 if (leerarchivo.Peek() > -1)
                 {
                     indice_patrones++;
-                    // The new group starts at Coordenadas.Cantidad_Datos; this loop itself never
-                    // raises that count.
+                    // The new group starts at Coordenadas.Cantidad_Datos; each sample read raises
+                    // that count by one.
                     Patron[indice_patrones, 0] = Coordenadas.Cantidad_Datos;
                     index = Patron[indice_patrones, 0];
                     Patron[indice_patrones, 2] = 1;
@@ -274,11 +276,13 @@ namespace Prisma.Estructuras
                     Cantidad_Patrones = indice_patrones + 1;
                     Patron[indice_patrones, 4] = 1;
                     Patron[indice_patrones, 3] = 0;
+                    Patron[indice_patrones, 5] = 0;
                 }
                 while (leerarchivo.Peek() > -1)
                 {
                     k = 0;
                     cadena = leerarchivo.ReadLine();
+                    if (cadena.Trim() == "") continue;
                     j = 0;
                     while (j < cadena.Length)
                     {
@@ -292,7 +296,7 @@ namespace Prisma.Estructuras
                             DatosCrudos[index, k] = numero;
                             k++;
                             num = "";
-                            while (cadena[j] == ' ') { j++; }
+                            while (j < cadena.Length && cadena[j] == ' ') { j++; }
                         }
                         else
                         {
@@ -300,9 +304,8 @@ namespace Prisma.Estructuras
                             j++;
                         }
                     }
-                    // This test is true for every string, so a line ending in a space makes
-                    // float.Parse("") throw and ends the whole load as an error.
-                    if (num != "" || num != "\n")
+                    // A line ending in a space leaves no number after its last separator.
+                    if (num != "" && num != "\n")
                     {
                         numero = float.Parse(num);
                         dato[k] = numero;
@@ -312,6 +315,9 @@ namespace Prisma.Estructuras
                     num = "";
                     // -1 marks a sample with no per-sample modification.
                     Modificados[index] = -1;
+                    Coor_Base0.AddPoint(dato, 0, 0);
+                    Coor_Base1.AddPoint(dato, 0, 1);
+                    Coor_Base2.AddPoint(dato, 0, 2);
                     dato[0] = 0;
                     dato[1] = 0;
                     dato[2] = 0;
@@ -325,8 +331,9 @@ namespace Prisma.Estructuras
             catch (Exception)
             {
                 errormsg = true;
+                if (leerarchivo != null) leerarchivo.Close();
             }
-            if (!errormsg)
+            if (!errormsg & index > -1)
             {
                 // If the sample count has not moved since the group began, no points were added,
                 // so the empty group is dropped again.
@@ -338,11 +345,20 @@ namespace Prisma.Estructuras
                 {
                     Cantidad_Patrones--;
                     indice_patrones--;
+                    return -1;
                 }
                 return indice_patrones;
             }
             else
-                return 0;
+            {
+                // A group begun before the error is deleted again, with the points it got.
+                if (index > -1)
+                {
+                    Patron[indice_patrones, 1] = Coordenadas.Cantidad_Datos - 1;
+                    BorrarPatron(indice_patrones);
+                }
+                return -1;
+            }
         }
 
         /// <summary>

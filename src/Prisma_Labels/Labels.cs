@@ -28,8 +28,8 @@ namespace Prisma.Prisma_Labels
         protected OpenGLTexture2D Label_or8;
 
         /// <summary>
-        /// The textures loaded into these in the constructor are replaced by Label_or references on
-        /// the first AcomodarSegunBase call.
+        /// These start as the Label_or references in file order, and AcomodarSegunBase reassigns
+        /// them before each draw.
         /// </summary>
         OpenGLTexture2D Label1;
         OpenGLTexture2D Label2;
@@ -62,14 +62,14 @@ namespace Prisma.Prisma_Labels
             Label_or7 = new OpenGLTexture2D("texturas\\label06.jpg");
             Label_or8 = new OpenGLTexture2D("texturas\\label07.jpg");
 
-            Label1 = new OpenGLTexture2D("texturas\\label00.jpg");
-            Label2 = new OpenGLTexture2D("texturas\\label01.jpg");
-            Label3 = new OpenGLTexture2D("texturas\\label02.jpg");
-            Label4 = new OpenGLTexture2D("texturas\\label03.jpg");
-            Label5 = new OpenGLTexture2D("texturas\\label04.jpg");
-            Label6 = new OpenGLTexture2D("texturas\\label05.jpg");
-            Label7 = new OpenGLTexture2D("texturas\\label06.jpg");
-            Label8 = new OpenGLTexture2D("texturas\\label07.jpg");
+            Label1 = Label_or1;
+            Label2 = Label_or2;
+            Label3 = Label_or3;
+            Label4 = Label_or4;
+            Label5 = Label_or5;
+            Label6 = Label_or6;
+            Label7 = Label_or7;
+            Label8 = Label_or8;
 
             this.Prisma = Prisma;
 
@@ -168,6 +168,8 @@ namespace Prisma.Prisma_Labels
         public void MostrarLabels(Estructuras.Prisma_Class Prisma)
         {
             ArregloVertices vertices = new ArregloVertices();
+            // The slots follow the base before the first of them is read below.
+            AcomodarSegunBase();
 
             // Corners 0, 1, 3 and 4 sit below their vertex. The quad centre is despegue_label +
             // alto/2 under the vertex, which keeps the text clear of the prism edge.
@@ -182,11 +184,6 @@ namespace Prisma.Prisma_Labels
                 DibujarLabel(vertices, Label7);
             else
                 DibujarLabel(vertices, Label1);
-
-            // The texture behind Label1 is disposed after the first draw, and that texture is also
-            // referenced by a Label_or field. On later calls AcomodarSegunBase may bind that same
-            // object to a different slot.
-            Label1.Dispose();
 
             vertices.InitVertices();
             vertices.CargarElemento(0, (float)(Prisma.Elemento(1, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(1, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(1, 2) - despegue_label - alto / 2 + (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));

@@ -269,8 +269,8 @@ namespace Prisma.Prisma_Viewers
 		protected override void OnSizeChanged(System.EventArgs e)
 		{
 			Size s=base.Size;
-			// A height of zero, as when the window is minimised, makes this ratio infinite or NaN.
-			double ar=(double)base.Size.Width/(double)base.Size.Height;
+			// A height of zero, as when the window is minimised, is taken as one.
+			double ar=(double)base.Size.Width/Math.Max(base.Size.Height,1);
 			System.Console.Out.WriteLine(" size "+base.Size.ToString());
 			base.OnSizeChanged( e );
 			GL.glViewport(0, 0, base.Size.Width, base.Size.Height);	

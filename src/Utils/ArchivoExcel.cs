@@ -180,6 +180,10 @@ namespace Prisma.Utils
             string rango, temp;
             int primer_off = 0;
             float[] datos = new float[8];
+            // With decimal commas, as BuscarEtiquetas judged, the comma is read as the decimal
+            // point.
+            System.Globalization.NumberFormatInfo formato = new System.Globalization.NumberFormatInfo();
+            if (!separa_punto) { formato.NumberDecimalSeparator = ","; formato.NumberGroupSeparator = "."; }
             ultima_fila = 0;
             rango = sample + fila;
             temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
@@ -204,34 +208,34 @@ namespace Prisma.Utils
                     Patrones.NombresMuestras[primer_off] = temp;
                     rango = MgCr2O4 + fila.ToString();
                     temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                    datos[0] = float.Parse(temp);
+                    datos[0] = float.Parse(temp, formato);
                     Patrones.DatosCrudos[primer_off, 0] = datos[0];
 
                     rango = MgAl2O4 + fila;
                     temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                    datos[1] = float.Parse(temp);
+                    datos[1] = float.Parse(temp, formato);
                     Patrones.DatosCrudos[primer_off, 1] = datos[1];
 
                     rango = FeCr2O4 + fila;
                     temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                    datos[3] = float.Parse(temp);
+                    datos[3] = float.Parse(temp, formato);
                     Patrones.DatosCrudos[primer_off, 3] = datos[3];
 
                     rango = FeAl2O4 + fila;
                     temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                    datos[4] = float.Parse(temp);
+                    datos[4] = float.Parse(temp, formato);
                     Patrones.DatosCrudos[primer_off, 4] = datos[4];
 
                     if (rep == 0 | rep == 2)
                     {
                         rango = MgFe2O4 + fila;
                         temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                        datos[2] = float.Parse(temp);
+                        datos[2] = float.Parse(temp, formato);
                         Patrones.DatosCrudos[primer_off, 2] = datos[2];
 
                         rango = FeFe2O4 + fila;
                         temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                        datos[5] = float.Parse(temp);
+                        datos[5] = float.Parse(temp, formato);
                         Patrones.DatosCrudos[primer_off, 5] = datos[5];
                     }
 
@@ -239,26 +243,13 @@ namespace Prisma.Utils
                     {
                         rango = MgTiO4 + fila;
                         temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                        datos[6] = float.Parse(temp);
+                        datos[6] = float.Parse(temp, formato);
                         Patrones.DatosCrudos[primer_off, 6] = datos[6];
 
                         rango = Fe2TiO4 + fila;
                         temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                        datos[7] = float.Parse(temp);
+                        datos[7] = float.Parse(temp, formato);
                         Patrones.DatosCrudos[primer_off, 7] = datos[7];
-                    }
-                    //si la fuente no usa punto como separador de miles, 
-                    //este if obliga a dividirlo entre 1000 para que quede como debe quedar.
-                    if (!separa_punto)
-                    {
-                        datos[0] = datos[0] / 1000;
-                        datos[1] = datos[1] / 1000;
-                        datos[2] = datos[2] / 1000;
-                        datos[3] = datos[3] / 1000;
-                        datos[4] = datos[4] / 1000;
-                        datos[5] = datos[5] / 1000;
-                        datos[6] = datos[6] / 1000;
-                        datos[7] = datos[7] / 1000;
                     }
                     // The same values are added to all three coordinate bases, and the last
                     // argument gives the base number.
@@ -329,7 +320,8 @@ namespace Prisma.Utils
         public void CerrarArchivo()
         {
             NAR(xlHoja1);
-            xlLibro.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+            // A workbook that failed to open is not there to close; the application still quits.
+            if (xlLibro != null) xlLibro.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             NAR(xlHojas);
             NAR(xlLibro);
             _xlApp.Quit();
@@ -347,11 +339,12 @@ namespace Prisma.Utils
         }
         public void AbrirArchivo(string fileName)
         {
-            // Forces en-US parsing for the float.Parse calls in CargarDatosDeArchivo, so this must
-            // run before loading data. The rest of the thread also keeps this culture.
+            // Forces en-US text for the cells read in CargarDatosDeArchivo, so this must run before
+            // loading data. The rest of the thread also keeps this culture.
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
             _xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
             _xlApp.Visible = false;
+            xlLibro = null;
             xlLibro = _xlApp.Workbooks.Open(fileName,
                 System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                 System.Reflection.Missing.Value, System.Reflection.Missing.Value,

@@ -6,24 +6,21 @@ namespace Prisma.Utils
 		{
 		}
 		/// <summary>
-		/// Returns the text after the last directory separator (a backslash on Windows); a path with
-		/// no separator runs the index below zero and throws, and a trailing separator gives an
-		/// empty string.
+		/// Returns the text after the last directory separator (on Windows a backslash or a slash);
+		/// a name with no separator is returned whole, and a trailing separator gives an empty
+		/// string.
 		/// </summary>
 		public string ObtenerNombre(string nombre)
 		{
 			string p;
 			char car=System.IO.Path.DirectorySeparatorChar;
-			string h="";			
 			p="";
 			int x;
 
 			x=nombre.Length-1;
-			h=nombre[x].ToString();
-			while(!h.Equals(car.ToString()))
+			while(x>=0 && nombre[x]!=car && nombre[x]!=System.IO.Path.AltDirectorySeparatorChar)
 			{
 				x--;
-				h=nombre[x].ToString();
 			}
 
 			x++;

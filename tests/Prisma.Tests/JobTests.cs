@@ -137,6 +137,13 @@ namespace Prisma.Tests
             Assert.False(f.sel_panel.Enabled);
             Assert.Empty(Ui.C<CheckedListBox>(f, "ListaModificados").Items);
             Assert.NotEmpty(Ui.Pixeles(Ui.Captura(v), c => c.R == 220 && c.G == 5 && c.B == 235));
+
+            // Deleting the last pattern drops its samples, and a hidden pattern keeps its Ver box.
+            Ui.Cargar(f, "ambas.xls");
+            Ui.Clic(f, "Ocultar0");
+            Ui.Clic(f, "del1");
+            Assert.Equal(2, Patrones(f).Coor_Base1.Cantidad_Datos);
+            Assert.True(Ui.C<PictureBox>(f, "Ver0").Visible);
         });
 
         [Fact]

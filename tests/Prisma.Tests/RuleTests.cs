@@ -40,7 +40,37 @@ namespace Prisma.Tests
 
             Assert.Equal(-1, P.CargarPatronDeArchivoXLS(Ui.Datos("vacio.xls")));
             Assert.Equal(1, P.Cantidad_Patrones);
+
+            // comas.xls writes its fractions with two-digit decimal commas, such as 0,25.
+            Ui.Responder(Ui.Pulsar("OK"));
+            Assert.Equal(1, P.CargarPatronDeArchivoXLS(Ui.Datos("comas.xls")));
+            Ui.Esperar(100);
+            int k = P.Patron[1, 0];
+            Assert.Equal(new[] { 0.1f, 0.25f, 0.2f }, new[] { P.DatosCrudos[k, 0], P.DatosCrudos[k, 1], P.DatosCrudos[k, 2] });
+            Assert.Equal(new[] { "ambas.xls", "", "b.xls" }, Array.ConvertAll(new[] { "ambas.xls", "", "a/b.xls" }, new Prisma_Strings().ObtenerNombre));
         });
+
+        [Fact]
+        public void TextLoader_AddsASampleALineSkippingBlankOnes_AndDropsAnEmptyOrBrokenFile()
+        {
+            Estructura_Patron P = new Estructura_Patron(new Prisma_Class());
+            string ruta = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(ruta, "");
+            Assert.Equal(-1, P.CargarPatronDeArchivo(ruta));
+            Assert.Equal(0, P.Cantidad_Patrones);
+
+            // A pure MgCr2O4 sample, a blank line, and a line ending in a space.
+            System.IO.File.WriteAllText(ruta, "1 0 0 0 0 0\n\n0.2 0.2 0.1 0.2 0.2 0.1 \n");
+            Assert.Equal(0, P.CargarPatronDeArchivo(ruta));
+            Assert.Equal(new[] { 0, 1, 2 }, new[] { P.Patron[0, 0], P.Patron[0, 1], P.Coor_Base2.Cantidad_Datos });
+            Assert.Equal(new[] { 150f, 0f, 0f }, new[] { P.Coordenadas.X(0, "Magnetita"), P.Coordenadas.Y(0, "Magnetita"), P.Coordenadas.Z(0, "Magnetita") });
+            Assert.Equal(0.1f, P.DatosCrudos[1, 5]);
+
+            System.IO.File.WriteAllText(ruta, "1 0 0 0 0 0\n0.5 x\n");
+            Assert.Equal(-1, P.CargarPatronDeArchivo(ruta));
+            Assert.Equal(new[] { 1, 2, 2 }, new[] { P.Cantidad_Patrones, P.Coordenadas.Cantidad_Datos, P.Coordenadas.Proyecciones_M.Cantidad_Puntos_Proyectados });
+            System.IO.File.Delete(ruta);
+        }
 
         [Fact]
         public void Coordenadas_RotateTheCornersWithTheBase_AndUseTitaniumFractionsUnderUlvospinel()
