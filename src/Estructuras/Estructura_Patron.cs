@@ -572,7 +572,8 @@ namespace Prisma.Estructuras
             mat.materialPatronesProy(ColoresPatrones[0, 0] / 256f, ColoresPatrones[0, 1] / 256f, ColoresPatrones[0, 2] / 256f);
             while (i < Cantidad_Patrones)
             {
-                if (Patron[i, 2] == 1)
+                // Only in a representation the group has, as in DibujarPatrones.
+                if (Patron[i, 2] == 1 & (Patron[i, 5] == 2 | (rep == "Magnetita" & Patron[i, 5] == 0 | rep == "Ulvoespinelo" & Patron[i, 5] == 1)))
                 {
                     if (rep == "Magnetita")
                         Coordenadas.Proyecciones_M.DibujarRangoPuntosProyectados(radio_esfera, factor_despegue, Patron[i, 0], Patron[i, 1]);

@@ -217,9 +217,11 @@ namespace Prisma.Prisma_Viewers
 			int r=0;
 			while(r<ViewOpenGl.Patrones.Cantidad_Patrones)
 			{
-				// Column 2 is a visibility flag; only patterns set to 1 are drawn, and columns 0
-				// and 1 give the index range.
-				if(ViewOpenGl.Patrones.Patron[r,2]==1)
+				// Column 2 is a visibility flag; only patterns set to 1 are drawn, and only in a
+				// representation they have (column 5), as in the 3D view. Columns 0 and 1 give the
+				// index range.
+				int rep=ViewOpenGl.Patrones.Patron[r,5];
+				if(ViewOpenGl.Patrones.Patron[r,2]==1 && (rep==2 || Prisma.representacion=="Magnetita" && rep==0 || Prisma.representacion=="Ulvoespinelo" && rep==1))
 				{
 					// Each pattern gets its own push and pop so the translations do not add up
 					// from one pattern to the next.

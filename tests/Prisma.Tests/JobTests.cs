@@ -61,9 +61,12 @@ namespace Prisma.Tests
             Assert.Contains("only supports ULVOSPINEL", Ui.Cargar(f, "ulvoespinelo.xls").Single());
             Assert.Equal(new[] { 0, 1 }, new[] { P.Patron[1, 5], P.Patron[2, 5] });
             Assert.Equal(new[] { 4, 5, 6, 7 }, new[] { P.Patron[1, 0], P.Patron[1, 1], P.Patron[2, 0], P.Patron[2, 1] });
-            // The second pattern's colour shows among the 2D projection's points.
+            // The second pattern's colour shows among the 2D projection's points, and the third's,
+            // which has no Magnetita fractions, does not.
             Pestaña(f, 3);
-            Assert.NotEmpty(Ui.Pixeles(Ui.Captura(Ui.C<ProyViewer>(f, "vp")), c => c.R == 220 && c.G == 5 && c.B == 235));
+            Bitmap proyeccion = Ui.Captura(Ui.C<ProyViewer>(f, "vp"));
+            Assert.NotEmpty(Ui.Pixeles(proyeccion, c => c.R == 220 && c.G == 5 && c.B == 235));
+            Assert.Empty(Ui.Pixeles(proyeccion, c => Math.Abs(c.R - 51) < 2 && Math.Abs(c.G - 115) < 2 && Math.Abs(c.B - 107) < 2));
             Pestaña(f, 0);
 
             for (int i = 3; i < 10; i++)
