@@ -28,8 +28,8 @@ namespace Prisma.Prisma_Labels
         protected OpenGLTexture2D Label_or8;
 
         /// <summary>
-        /// These start as the Label_or references in file order, and AcomodarSegunBase reassigns
-        /// them before each draw.
+        /// AcomodarSegunBase points these at the Label_or textures, in the constructor and again
+        /// before each draw.
         /// </summary>
         OpenGLTexture2D Label1;
         OpenGLTexture2D Label2;
@@ -62,16 +62,8 @@ namespace Prisma.Prisma_Labels
             Label_or7 = new OpenGLTexture2D("texturas\\label06.jpg");
             Label_or8 = new OpenGLTexture2D("texturas\\label07.jpg");
 
-            Label1 = Label_or1;
-            Label2 = Label_or2;
-            Label3 = Label_or3;
-            Label4 = Label_or4;
-            Label5 = Label_or5;
-            Label6 = Label_or6;
-            Label7 = Label_or7;
-            Label8 = Label_or8;
-
             this.Prisma = Prisma;
+            AcomodarSegunBase();
 
             despegue_label = Prisma.escala3d / 25;
             ancho = Prisma.escala3d / 5;
