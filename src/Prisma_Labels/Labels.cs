@@ -28,8 +28,7 @@ namespace Prisma.Prisma_Labels
         protected OpenGLTexture2D Label_or8;
 
         /// <summary>
-        /// AcomodarSegunBase points these at the Label_or textures, in the constructor and again
-        /// before each draw.
+        /// AcomodarSegunBase points these at the Label_or textures before each draw.
         /// </summary>
         OpenGLTexture2D Label1;
         OpenGLTexture2D Label2;
@@ -63,7 +62,6 @@ namespace Prisma.Prisma_Labels
             Label_or8 = new OpenGLTexture2D("texturas\\label07.jpg");
 
             this.Prisma = Prisma;
-            AcomodarSegunBase();
 
             despegue_label = Prisma.escala3d / 25;
             ancho = Prisma.escala3d / 5;
