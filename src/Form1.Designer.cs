@@ -623,7 +623,7 @@ namespace Prisma
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.View = System.Windows.Forms.View.Details;
             this.listView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseClick);
-            this.listView1.DoubleClick += new System.EventHandler(this.listBox1_DoubleClick);
+            this.listView1.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
             this.listView1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseUp);
             this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
             // 
@@ -644,7 +644,7 @@ namespace Prisma
             this.button8.Size = new System.Drawing.Size(75, 23);
             this.button8.Text = "Load";
             this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button1_Click);
+            this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
             // label1
             // 
@@ -671,7 +671,7 @@ namespace Prisma
             0,
             0});
             this.tamaño0.Visible = false;
-            this.tamaño0.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.tamaño0.ValueChanged += new System.EventHandler(this.tamaño0_ValueChanged);
             // 
             // figura0
             // 
@@ -731,7 +731,7 @@ namespace Prisma
             this.Ver0.Size = new System.Drawing.Size(20, 20);
             this.Ver0.TabStop = false;
             this.Ver0.Visible = false;
-            this.Ver0.Click += new System.EventHandler(this.Ver1_Click);
+            this.Ver0.Click += new System.EventHandler(this.Ver0_Click);
             // 
             // Ocultar0
             // 
@@ -741,7 +741,7 @@ namespace Prisma
             this.Ocultar0.Size = new System.Drawing.Size(20, 20);
             this.Ocultar0.TabStop = false;
             this.Ocultar0.Visible = false;
-            this.Ocultar0.Click += new System.EventHandler(this.Ocultar1_Click);
+            this.Ocultar0.Click += new System.EventHandler(this.Ocultar0_Click);
             // 
             // del0
             // 
@@ -770,7 +770,7 @@ namespace Prisma
             0,
             0});
             this.tamaño1.Visible = false;
-            this.tamaño1.ValueChanged += new System.EventHandler(this.numericUpDown2_ValueChanged);
+            this.tamaño1.ValueChanged += new System.EventHandler(this.tamaño1_ValueChanged);
             // 
             // figura1
             // 
@@ -830,7 +830,7 @@ namespace Prisma
             this.Ver1.Size = new System.Drawing.Size(20, 20);
             this.Ver1.TabStop = false;
             this.Ver1.Visible = false;
-            this.Ver1.Click += new System.EventHandler(this.Ver2_Click);
+            this.Ver1.Click += new System.EventHandler(this.Ver1_Click);
             // 
             // Ocultar1
             // 
@@ -840,7 +840,7 @@ namespace Prisma
             this.Ocultar1.Size = new System.Drawing.Size(20, 20);
             this.Ocultar1.TabStop = false;
             this.Ocultar1.Visible = false;
-            this.Ocultar1.Click += new System.EventHandler(this.Ocultar2_Click);
+            this.Ocultar1.Click += new System.EventHandler(this.Ocultar1_Click);
             // 
             // del1
             // 
@@ -869,7 +869,7 @@ namespace Prisma
             0,
             0});
             this.tamaño2.Visible = false;
-            this.tamaño2.ValueChanged += new System.EventHandler(this.numericUpDown3_ValueChanged);
+            this.tamaño2.ValueChanged += new System.EventHandler(this.tamaño2_ValueChanged);
             // 
             // figura2
             // 
@@ -929,7 +929,7 @@ namespace Prisma
             this.Ver2.Size = new System.Drawing.Size(20, 20);
             this.Ver2.TabStop = false;
             this.Ver2.Visible = false;
-            this.Ver2.Click += new System.EventHandler(this.Ver3_Click);
+            this.Ver2.Click += new System.EventHandler(this.Ver2_Click);
             // 
             // Ocultar2
             // 
@@ -939,7 +939,7 @@ namespace Prisma
             this.Ocultar2.Size = new System.Drawing.Size(20, 20);
             this.Ocultar2.TabStop = false;
             this.Ocultar2.Visible = false;
-            this.Ocultar2.Click += new System.EventHandler(this.Ocultar3_Click);
+            this.Ocultar2.Click += new System.EventHandler(this.Ocultar2_Click);
             // 
             // del2
             // 
@@ -968,7 +968,7 @@ namespace Prisma
             0,
             0});
             this.tamaño3.Visible = false;
-            this.tamaño3.ValueChanged += new System.EventHandler(this.numericUpDown4_ValueChanged);
+            this.tamaño3.ValueChanged += new System.EventHandler(this.tamaño3_ValueChanged);
             // 
             // figura3
             // 
@@ -1028,7 +1028,7 @@ namespace Prisma
             this.Ver3.Size = new System.Drawing.Size(20, 20);
             this.Ver3.TabStop = false;
             this.Ver3.Visible = false;
-            this.Ver3.Click += new System.EventHandler(this.Ver4_Click);
+            this.Ver3.Click += new System.EventHandler(this.Ver3_Click);
             // 
             // Ocultar3
             // 
@@ -1038,7 +1038,7 @@ namespace Prisma
             this.Ocultar3.Size = new System.Drawing.Size(20, 20);
             this.Ocultar3.TabStop = false;
             this.Ocultar3.Visible = false;
-            this.Ocultar3.Click += new System.EventHandler(this.Ocultar4_Click);
+            this.Ocultar3.Click += new System.EventHandler(this.Ocultar3_Click);
             // 
             // del3
             // 
@@ -1127,7 +1127,7 @@ namespace Prisma
             this.Ver4.Size = new System.Drawing.Size(20, 20);
             this.Ver4.TabStop = false;
             this.Ver4.Visible = false;
-            this.Ver4.Click += new System.EventHandler(this.Ver4_Click_1);
+            this.Ver4.Click += new System.EventHandler(this.Ver4_Click);
             // 
             // Ocultar4
             // 
@@ -1137,7 +1137,7 @@ namespace Prisma
             this.Ocultar4.Size = new System.Drawing.Size(20, 20);
             this.Ocultar4.TabStop = false;
             this.Ocultar4.Visible = false;
-            this.Ocultar4.Click += new System.EventHandler(this.Ocultar4_Click_1);
+            this.Ocultar4.Click += new System.EventHandler(this.Ocultar4_Click);
             // 
             // del4
             // 
@@ -1885,7 +1885,7 @@ namespace Prisma
             this.boton_edicion.Size = new System.Drawing.Size(78, 23);
             this.boton_edicion.Text = "Edit";
             this.boton_edicion.UseVisualStyleBackColor = true;
-            this.boton_edicion.Click += new System.EventHandler(this.button1_Click_1);
+            this.boton_edicion.Click += new System.EventHandler(this.boton_edicion_Click);
             // 
             // button2
             // 

@@ -104,23 +104,23 @@ namespace Prisma
         /// Pattern indices 0 to 9 map one to one onto the tamaño0 to tamaño9 controls. The decimal
         /// value is truncated to int before it reaches Patrones.
         /// </summary>
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void tamaño0_ValueChanged(object sender, EventArgs e)
         {
             Patrones.CambiarTamaño(0, (int)tamaño0.Value);
             Refresh();
         }
 
-        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
+        private void tamaño1_ValueChanged(object sender, EventArgs e)
         {
             Patrones.CambiarTamaño(1, (int)tamaño1.Value);
             Refresh();
         }
-        private void numericUpDown3_ValueChanged(object sender, EventArgs e)
+        private void tamaño2_ValueChanged(object sender, EventArgs e)
         {
             Patrones.CambiarTamaño(2, (int)tamaño2.Value);
             Refresh();
         }
-        private void numericUpDown4_ValueChanged(object sender, EventArgs e)
+        private void tamaño3_ValueChanged(object sender, EventArgs e)
         {
             Patrones.CambiarTamaño(3, (int)tamaño3.Value);
             Refresh();
@@ -371,11 +371,7 @@ namespace Prisma
             Patrones.CambiarTamaño(9, (int)tamaño9.Value);
             Refresh();
         }
-        /// <summary>
-        /// Only index 4 has the _1 suffix on Ver and Ocultar. Check the designer wiring before
-        /// renaming these handlers.
-        /// </summary>
-        private void Ver4_Click_1(object sender, EventArgs e)
+        private void Ver4_Click(object sender, EventArgs e)
         {
             Ocultar4.Visible = true;
             Patrones.MostrarPatron(4);
@@ -386,7 +382,7 @@ namespace Prisma
         /// the hidden pattern, the selection is dropped so that an invisible sample can no longer
         /// be edited.
         /// </summary>
-        private void Ocultar4_Click_1(object sender, EventArgs e)
+        private void Ocultar4_Click(object sender, EventArgs e)
         {
             Ocultar4.Visible = false;
             Patrones.OcultarPatron(4);
@@ -488,7 +484,7 @@ namespace Prisma
         /// Toggles edit mode. When the mode is turned off, any change still pending on the selected
         /// sample is rolled back, so only edits confirmed through button3 are kept.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void boton_edicion_Click(object sender, EventArgs e)
         {
             if(!view.modo_edicion)
             {
@@ -593,7 +589,7 @@ namespace Prisma
 
         }
         /// <summary>
-        /// Cancel: the same rollback as turning off edit mode in button1_Click_1.
+        /// Cancel: the same rollback as turning off edit mode in boton_edicion_Click.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {

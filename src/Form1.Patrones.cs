@@ -1038,10 +1038,9 @@ namespace Prisma
         }
       
         /// <summary>
-        /// Handlers are named one higher than the set they act on: Ocultar1 acts on set 0, Ocultar2
-        /// on set 1, and so on.
+        /// Each VerN and OcultarN handler acts on set N.
         /// </summary>
-        private void Ocultar1_Click(object sender, EventArgs e)
+        private void Ocultar0_Click(object sender, EventArgs e)
         {
             // Once the set is hidden, only its Ver button is left to bring it back.
             Ocultar0.Visible = false;
@@ -1054,7 +1053,7 @@ namespace Prisma
             this.Refresh();
         }
 
-        private void Ver1_Click(object sender, EventArgs e)
+        private void Ver0_Click(object sender, EventArgs e)
         {
             // Showing the set again makes its Ocultar button available once more.
             Ocultar0.Visible = true;
@@ -1062,7 +1061,7 @@ namespace Prisma
             this.Refresh();
         }
 
-        private void Ocultar2_Click(object sender, EventArgs e)
+        private void Ocultar1_Click(object sender, EventArgs e)
         {
             Ocultar1.Visible = false;
             Patrones.OcultarPatron(1);
@@ -1073,21 +1072,21 @@ namespace Prisma
             this.Refresh();
         }
 
-        private void Ver2_Click(object sender, EventArgs e)
+        private void Ver1_Click(object sender, EventArgs e)
         {
             Ocultar1.Visible = true;
             Patrones.MostrarPatron(1);
             this.Refresh();
         }
 
-        private void Ver3_Click(object sender, EventArgs e)
+        private void Ver2_Click(object sender, EventArgs e)
         {
             Ocultar2.Visible = true;
             Patrones.MostrarPatron(2);
             this.Refresh();
         }
 
-        private void Ocultar3_Click(object sender, EventArgs e)
+        private void Ocultar2_Click(object sender, EventArgs e)
         {
             Ocultar2.Visible = false;
             Patrones.OcultarPatron(2);
@@ -1098,14 +1097,14 @@ namespace Prisma
             this.Refresh();
         }
 
-        private void Ver4_Click(object sender, EventArgs e)
+        private void Ver3_Click(object sender, EventArgs e)
         {
             Ocultar3.Visible = true;
             Patrones.MostrarPatron(3);
             this.Refresh();
         }
 
-        private void Ocultar4_Click(object sender, EventArgs e)
+        private void Ocultar3_Click(object sender, EventArgs e)
         {
             Ocultar3.Visible = false;
             Patrones.OcultarPatron(3);
@@ -1116,7 +1115,7 @@ namespace Prisma
             this.Refresh();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button8_Click(object sender, EventArgs e)
         {
             cargar();
         }
@@ -1134,7 +1133,7 @@ namespace Prisma
         /// <summary>
         /// A double-click on the list loads another set, the same as the load button and menu item.
         /// </summary>
-        private void listBox1_DoubleClick(object sender, EventArgs e)
+        private void listView1_DoubleClick(object sender, EventArgs e)
         {
             cargar();
             view.Refresh();
@@ -1148,7 +1147,7 @@ namespace Prisma
         private void listView1_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Clicks == 2 && listView1.GetItemAt(e.X, e.Y) == null && Type.GetType("Mono.Runtime") != null)
-                listBox1_DoubleClick(sender, e);
+                listView1_DoubleClick(sender, e);
         }
 
         private void Form1_Load(object sender, EventArgs e)
