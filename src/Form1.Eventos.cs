@@ -906,10 +906,10 @@ namespace Prisma
              {
                  radio_Base1.Checked = false;
                  radio_Base2.Checked = false;
-                 // The bass number and the Coordenadas table have to be changed together.
+                 // The base number and the Coordenadas table have to be changed together.
                  // Otherwise the prism base and the sample positions would refer to different
                  // planes.
-                 view.Devolver_Prisma().bass = 0;
+                 view.Devolver_Prisma().Base = 0;
                  // This assigns a reference, not a copy, so later writes through Coordenadas
                  // change Coor_Base0.
                  Patrones.Coordenadas = Patrones.Coor_Base0;
@@ -923,7 +923,7 @@ namespace Prisma
              {
                  radio_base0.Checked = false;
                  radio_Base2.Checked = false;
-                 view.Devolver_Prisma().bass = 1;
+                 view.Devolver_Prisma().Base = 1;
                  Patrones.Coordenadas = Patrones.Coor_Base1;
                  Refresh();
              }
@@ -935,7 +935,7 @@ namespace Prisma
              {
                  radio_base0.Checked = false;
                  radio_Base1.Checked = false;
-                 view.Devolver_Prisma().bass = 2;
+                 view.Devolver_Prisma().Base = 2;
                  Patrones.Coordenadas = Patrones.Coor_Base2;
 
                  Refresh();

@@ -33,7 +33,7 @@ namespace Prisma.Estructuras
         /// rep 0 computes only the "Magnetita" point, 1 only the other, any other value both; the
         /// point not computed is projected as (0,0,0).
         /// </summary>
-        public void AddPoint(float[] dato, int rep, int bass)
+        public void AddPoint(float[] dato, int rep, int Base)
         {
             // Points are appended, so the caller has to add them in the same order as the samples.
             indice++;
@@ -42,7 +42,7 @@ namespace Prisma.Estructuras
             Prueba = new float[3];
             if (rep != 0)
             {
-                Punto = coord.CalcularCoordenada(dato, 1, bass);
+                Punto = coord.CalcularCoordenada(dato, 1, Base);
                 Puntos_U[indice, 0] = Punto[0];
                 Puntos_U[indice, 1] = Punto[1];
                 Puntos_U[indice, 2] = Punto[2];
@@ -52,7 +52,7 @@ namespace Prisma.Estructuras
             }
             if (rep != 1)
             {
-                Punto = coord.CalcularCoordenada(dato, 0, bass);
+                Punto = coord.CalcularCoordenada(dato, 0, Base);
                 Puntos_M[indice, 0] = Punto[0];
                 Puntos_M[indice, 1] = Punto[1];
                 Puntos_M[indice, 2] = Punto[2];

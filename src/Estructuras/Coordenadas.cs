@@ -13,10 +13,10 @@ namespace Prisma.Estructuras
         /// dato needs at least 8 entries. 0 keeps the order, 1 rotates 0-1-2 and 3-4-5 so that
         /// b[0]=dato[2], and any other value rotates the other way. Entries 6 and 7 never move.
         /// </summary>
-        float[] AcomodarSegunBase(float[] dato, int bass)
+        float[] AcomodarSegunBase(float[] dato, int Base)
         {
             var b = new float[8];
-            if (bass == 0)
+            if (Base == 0)
             {
                 b[0] = dato[0];
                 b[1] = dato[1];
@@ -27,7 +27,7 @@ namespace Prisma.Estructuras
                 b[6] = dato[6];
                 b[7] = dato[7];
             }
-            else if (bass == 1)
+            else if (Base == 1)
             {
                 b[0] = dato[2];
                 b[1] = dato[0];
@@ -56,10 +56,10 @@ namespace Prisma.Estructuras
         /// Each coordinate is a weighted sum of six rows of Prisma.Elemento. For example, a
         /// reordered dato of {1,0,0,...} gives Elemento(0, 0..2).
         /// </summary>
-        public float[] CalcularCoordenada(float[] dato_aux, int rep, int bass)
+        public float[] CalcularCoordenada(float[] dato_aux, int rep, int Base)
         {
             var temp_coord = new float[3];
-            var dato = AcomodarSegunBase(dato_aux, bass);
+            var dato = AcomodarSegunBase(dato_aux, Base);
             // With rep other than 0, fractions 6 and 7 take the weights of rows 2 and 5 in place
             // of fractions 2 and 5.
             if (rep == 0)

@@ -222,7 +222,7 @@ namespace Prisma.Estructuras
                 int columna = Archivo.BuscarEtiquetas();
                 if (columna != -1)
                 {
-                    index = Archivo.CargarDatosDeArchivo(NombreArchivo, columna, Prisma.bass);
+                    index = Archivo.CargarDatosDeArchivo(NombreArchivo, columna, Prisma.Base);
                 }
                 else
                     MessageBox.Show("Invalid File Format", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);

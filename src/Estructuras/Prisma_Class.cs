@@ -19,7 +19,7 @@ namespace Prisma.Estructuras
         public int escala3d;
         public float centro_x, centro_y, centro_z;
         public String representacion;
-        public int bass;
+        public int Base;
         public Prisma_Class()
         {
             // initPrisma reads this value, so it has to be set before that call. Changing escala3d
@@ -31,7 +31,7 @@ namespace Prisma.Estructuras
             // Must run after initPrisma, because the center is derived from the stored corner
             // points.
             this.CalcularCentro();
-            bass = 0;
+            Base = 0;
         }
         public float[,] DevolverPrisma()
         {

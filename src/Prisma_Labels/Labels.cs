@@ -70,13 +70,13 @@ namespace Prisma.Prisma_Labels
         }
 
         /// <summary>
-        /// Rotates the first two triples of textures to match the base. With bass 1, corner slots
-        /// 1-3 show or3, or1, or2 and slots 4-6 show or6, or4, or5. With bass 2 the rotation goes
+        /// Rotates the first two triples of textures to match the base. With base 1, corner slots
+        /// 1-3 show or3, or1, or2 and slots 4-6 show or6, or4, or5. With base 2 the rotation goes
         /// the other way. Any other value keeps file order. Slots 7 and 8 never move.
         /// </summary>
         private void AcomodarSegunBase()
         {
-            if (Prisma.bass == 1)
+            if (Prisma.Base == 1)
             {
                 Label1 = Label_or3;
                 Label2 = Label_or1;
@@ -87,7 +87,7 @@ namespace Prisma.Prisma_Labels
                 Label7 = Label_or7;
                 Label8 = Label_or8;
             }
-            else if (Prisma.bass == 2)
+            else if (Prisma.Base == 2)
             {
                 Label1 = Label_or2;
                 Label2 = Label_or3;
@@ -112,7 +112,7 @@ namespace Prisma.Prisma_Labels
         }
 
         /// <summary>
-        /// Rebuilds the slot mapping on every call, so a change to Prisma.bass shows up on the next
+        /// Rebuilds the slot mapping on every call, so a change to Prisma.Base shows up on the next
         /// label drawn without a separate refresh.
         /// </summary>
         private void DibujarLabel(ArregloVertices v, OpenGLTexture2D lab)
@@ -169,8 +169,8 @@ namespace Prisma.Prisma_Labels
             vertices.CargarElemento(3, (float)(Prisma.Elemento(0, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(0, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(0, 2) - despegue_label - alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
 
             // For the "Ulvoespinelo" representation, one corner per base shows Label7 instead of
-            // its regular slot. The bass value tested here picks which corner.
-            if (Prisma.bass == 1 && Prisma.representacion == "Ulvoespinelo")
+            // its regular slot. The base value tested here picks which corner.
+            if (Prisma.Base == 1 && Prisma.representacion == "Ulvoespinelo")
                 DibujarLabel(vertices, Label7);
             else
                 DibujarLabel(vertices, Label1);
@@ -181,7 +181,7 @@ namespace Prisma.Prisma_Labels
             vertices.CargarElemento(2, (float)(Prisma.Elemento(1, 0) - ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(1, 1) - ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(1, 2) - despegue_label - alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
             vertices.CargarElemento(3, (float)(Prisma.Elemento(1, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(1, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(1, 2) - despegue_label - alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
 
-            if (Prisma.bass == 2 && Prisma.representacion == "Ulvoespinelo")
+            if (Prisma.Base == 2 && Prisma.representacion == "Ulvoespinelo")
                 DibujarLabel(vertices, Label7);
             else
                 DibujarLabel(vertices, Label2);
@@ -194,7 +194,7 @@ namespace Prisma.Prisma_Labels
             vertices.CargarElemento(2, (float)(Prisma.Elemento(2, 0) - ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(2, 1) - ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(2, 2) + despegue_label + alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
             vertices.CargarElemento(3, (float)(Prisma.Elemento(2, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(2, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(2, 2) + despegue_label + alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
 
-            if (Prisma.bass == 0 && Prisma.representacion == "Ulvoespinelo")
+            if (Prisma.Base == 0 && Prisma.representacion == "Ulvoespinelo")
                 DibujarLabel(vertices, Label7);
             else
                 DibujarLabel(vertices, Label3);
@@ -206,8 +206,8 @@ namespace Prisma.Prisma_Labels
             vertices.CargarElemento(3, (float)(Prisma.Elemento(3, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(3, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(3, 2) - despegue_label - alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
 
             // The second triple of corners uses Label8 as the "Ulvoespinelo" substitute, following
-            // the same bass-to-corner pattern as Label7 above.
-            if (Prisma.bass == 1 && Prisma.representacion == "Ulvoespinelo")
+            // the same base-to-corner pattern as Label7 above.
+            if (Prisma.Base == 1 && Prisma.representacion == "Ulvoespinelo")
                 DibujarLabel(vertices, Label8);
             else
                 DibujarLabel(vertices, Label4);
@@ -218,7 +218,7 @@ namespace Prisma.Prisma_Labels
             vertices.CargarElemento(2, (float)(Prisma.Elemento(4, 0) - ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(4, 1) - ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(4, 2) - despegue_label - alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
             vertices.CargarElemento(3, (float)(Prisma.Elemento(4, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(4, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(4, 2) - despegue_label - alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
 
-            if (Prisma.bass == 2 && Prisma.representacion == "Ulvoespinelo")
+            if (Prisma.Base == 2 && Prisma.representacion == "Ulvoespinelo")
                 DibujarLabel(vertices, Label8);
             else
                 DibujarLabel(vertices, Label5);
@@ -229,7 +229,7 @@ namespace Prisma.Prisma_Labels
             vertices.CargarElemento(2, (float)(Prisma.Elemento(5, 0) - ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(5, 1) - ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(5, 2) + despegue_label + alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
             vertices.CargarElemento(3, (float)(Prisma.Elemento(5, 0) + ancho / 2 * System.Math.Cos(-camara.alphaAngle_z)), (float)(Prisma.Elemento(5, 1) + ancho / 2 * System.Math.Sin(-camara.alphaAngle_z)), Prisma.Elemento(5, 2) + despegue_label + alto / 2 - (alto / 2 * (float)System.Math.Cos(camara.alphaAngle_x)));
 
-            if (Prisma.bass == 0 && Prisma.representacion == "Ulvoespinelo")
+            if (Prisma.Base == 0 && Prisma.representacion == "Ulvoespinelo")
                 DibujarLabel(vertices, Label8);
             else
                 DibujarLabel(vertices, Label6);

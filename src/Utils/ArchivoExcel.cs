@@ -174,7 +174,7 @@ namespace Prisma.Utils
         /// argument follows the codes from BuscarEtiquetas: 0 reads MgFe2O4 and Fe3O4, 1 reads
         /// MgTiO4 and Fe2TiO4, and 2 reads both.
         /// </summary>
-        public int CargarDatosDeArchivo(string NombreArchivo, int rep, int bass)
+        public int CargarDatosDeArchivo(string NombreArchivo, int rep, int Base)
         {
             int fila = 2;
             string rango, temp;

@@ -237,14 +237,14 @@ namespace Prisma.Tests
             Ui.Cargar(f, "ambas.xls");
             Prisma_Class prisma = Vista(f).Devolver_Prisma();
             Ui.C<RadioButton>(f, "radio_Base1").Checked = true;
-            Assert.Equal(1, prisma.bass);
+            Assert.Equal(1, prisma.Base);
             Assert.False(Ui.C<RadioButton>(f, "radio_base0").Checked);
             Assert.Equal(new[] { 150f, 150f, 0f }, new[] { P.Coordenadas.X(0, "Magnetita"), P.Coordenadas.Y(0, "Magnetita"), P.Coordenadas.Z(0, "Magnetita") });
             Ui.C<RadioButton>(f, "radio_Base2").Checked = true;
-            Assert.Equal(2, prisma.bass);
+            Assert.Equal(2, prisma.Base);
             Assert.Equal(prisma.Elemento(2, 2), P.Coordenadas.Z(0, "Magnetita"));
             Ui.C<RadioButton>(f, "radio_base0").Checked = true;
-            Assert.Equal(0, prisma.bass);
+            Assert.Equal(0, prisma.Base);
             Assert.Same(P.Coor_Base0, P.Coordenadas);
         });
 

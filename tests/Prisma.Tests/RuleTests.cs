@@ -77,11 +77,11 @@ namespace Prisma.Tests
         {
             Prisma_Class prisma = new Prisma_Class();
             Coordenadas coordenadas = new Coordenadas(prisma);
-            Func<int, int, int, float[]> puro = (k, rep, bass) =>
+            Func<int, int, int, float[]> puro = (k, rep, Base) =>
             {
                 float[] dato = new float[8];
                 dato[k] = 1;
-                return coordenadas.CalcularCoordenada(dato, rep, bass);
+                return coordenadas.CalcularCoordenada(dato, rep, Base);
             };
             Func<int, float[]> esquina = e => new[] { prisma.Elemento(e, 0), prisma.Elemento(e, 1), prisma.Elemento(e, 2) };
             Assert.Equal(esquina(0), puro(0, 0, 0));
