@@ -10,7 +10,6 @@ namespace Prisma
 {
     public partial class Form1 : Form
     {
-        [STAThread]
         protected override void OnResize(EventArgs e)
         {
             // The view sits to the right of panel1 and fills the rest of the form; its height also
@@ -203,7 +202,7 @@ namespace Prisma
             Cant_sistemas--;
             while (i < Cant_sistemas)
             {
-                ListViewItem item1 = new ListViewItem(); ;
+                ListViewItem item1 = new ListViewItem();
                 ListViewItem.ListViewSubItem item2 = new ListViewItem.ListViewSubItem();
 
                 // The list shows the name produced by ps.ObtenerNombre from the stored name, not
@@ -802,7 +801,6 @@ namespace Prisma
                     // In that case no list item or control row changes.
                     if (id != -1)
                     {
-                        nombre = Patrones.NombrePatrones[id];
                         nombre = ps.ObtenerNombre(Patrones.NombrePatrones[id]);
                         // Columns 0, 1 and 2 of ColoresPatrones hold red, green and blue.
                         color = Color.FromArgb(Patrones.ColoresPatrones[id, 0], Patrones.ColoresPatrones[id, 1], Patrones.ColoresPatrones[id, 2]);

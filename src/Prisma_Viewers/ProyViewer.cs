@@ -270,7 +270,6 @@ namespace Prisma.Prisma_Viewers
 		
 		protected override void OnSizeChanged(System.EventArgs e)
 		{
-			Size s=base.Size;
 			// A height of zero, as when the window is minimised, is taken as one.
 			double ar=(double)base.Size.Width/Math.Max(base.Size.Height,1);
 			System.Console.Out.WriteLine(" size "+base.Size.ToString());
@@ -279,10 +278,10 @@ namespace Prisma.Prisma_Viewers
 			GL.glMatrixMode(GL.GL_PROJECTION);
 			GL.glLoadIdentity();
 			// A near plane of 0 is not a valid perspective value for gluPerspective.
-			GLU.gluPerspective( 45 ,  ar, 0,(double) base.Size.Height*10);
+			GLU.gluPerspective( 45 ,  ar, 0,base.Size.Height*10);
 			// Pulls the scene back in proportion to the control's height so the outline stays in
 			// view after resizing; zoom changes distancia against this offset.
-			GL.glTranslatef(0,0,((float)(-1)*base.Size.Height*18f));
+			GL.glTranslatef(0,0,-base.Size.Height*18f);
 			GL.glMatrixMode(GL.GL_MODELVIEW);
 			GL.glLoadIdentity();
 		}

@@ -57,7 +57,7 @@ namespace Prisma.Utils
             if (s == 1)
             {
                 if (c!="Z")
-                    c = Char.ConvertFromUtf32((int)c[0] + 1);
+                    c = Char.ConvertFromUtf32(c[0] + 1);
                 else
                     c = "AA";
                 
@@ -66,7 +66,7 @@ namespace Prisma.Utils
             {
                 if (a[s - 1] < 'Z')
                 {
-                    temp = Char.ConvertFromUtf32((int)a[s - 1] + 1);
+                    temp = Char.ConvertFromUtf32(a[s - 1] + 1);
                     a[s - 1] = temp[0];
                 }
                 else
@@ -76,7 +76,7 @@ namespace Prisma.Utils
                     i = s - 1;
                     while (i > 0 & !sale)
                     {
-                        temp = Char.ConvertFromUtf32((int)a[i] + 1);
+                        temp = Char.ConvertFromUtf32(a[i] + 1);
                         a[i] = temp[0];
                         if (a[i] > 'Z')
                         {
@@ -98,7 +98,7 @@ namespace Prisma.Utils
                         }
                         else
                         {
-                            temp = Char.ConvertFromUtf32((int)a[0] + 1);
+                            temp = Char.ConvertFromUtf32(a[0] + 1);
                             a[0] = temp[0];
                         }
                     }
