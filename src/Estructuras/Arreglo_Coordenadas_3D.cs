@@ -37,9 +37,9 @@ namespace Prisma.Estructuras
         {
             // Points are appended, so the caller has to add them in the same order as the samples.
             indice++;
-            float[] Punto, Prueba;
+            float[] Punto, PuntoMag;
             float[] PuntoUlv = new float[3];
-            Prueba = new float[3];
+            PuntoMag = new float[3];
             if (rep != 0)
             {
                 Punto = coord.CalcularCoordenada(dato, 1, Base);
@@ -56,12 +56,12 @@ namespace Prisma.Estructuras
                 Puntos_M[indice, 0] = Punto[0];
                 Puntos_M[indice, 1] = Punto[1];
                 Puntos_M[indice, 2] = Punto[2];
-                Prueba[0] = Puntos_M[indice, 0];
-                Prueba[1] = Puntos_M[indice, 1];
-                Prueba[2] = Puntos_M[indice, 2];
+                PuntoMag[0] = Puntos_M[indice, 0];
+                PuntoMag[1] = Puntos_M[indice, 1];
+                PuntoMag[2] = Puntos_M[indice, 2];
             }
             Proyecciones_U.Proyectar(PuntoUlv);
-            Proyecciones_M.Proyectar(Prueba);
+            Proyecciones_M.Proyectar(PuntoMag);
             // Cantidad_Datos is always indice + 1 after an append.
             Cantidad_Datos = indice + 1;
         }

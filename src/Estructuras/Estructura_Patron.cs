@@ -391,7 +391,7 @@ namespace Prisma.Estructuras
             radioe = radio_esfera;
             int i = 0;
             int j = 0;
-            int color, tamaño;
+            int forma, tamaño;
             GLUquadric quad = GLU.gluNewQuadric();
             GLU.gluQuadricDrawStyle(quad, GLU.GLU_FILL);
             GLU.gluQuadricOrientation(quad, GLU.GLU_OUTSIDE);
@@ -404,11 +404,11 @@ namespace Prisma.Estructuras
             {
                 // [5] = 2 means drawn in both representations, 0 only under "Magnetita", 1 only
                 // under "Ulvoespinelo".
-                bool A =(Patron[j, 5] == 2 | (rep == "Magnetita" & Patron[j, 5] == 0 | rep == "Ulvoespinelo" & Patron[j, 5] == 1));
-                if (Patron[j, 2] == 1 & A)
+                bool tiene_rep = (Patron[j, 5] == 2 | (rep == "Magnetita" & Patron[j, 5] == 0 | rep == "Ulvoespinelo" & Patron[j, 5] == 1));
+                if (Patron[j, 2] == 1 & tiene_rep)
                 {
                     i = Patron[j, 0];
-                    color = Patron[j, 3];
+                    forma = Patron[j, 3];
                     tamaño = Patron[j, 4];
                     {
                         while (i <= Patron[j, 1])
@@ -423,14 +423,14 @@ namespace Prisma.Estructuras
                             // for this one marker only.
                             if (Modificados[i] > -1)
                             {
-                                color = ArMod.DatosModificados[Modificados[i]].forma;
+                                forma = ArMod.DatosModificados[Modificados[i]].forma;
                                 tamaño = ArMod.DatosModificados[Modificados[i]].tamaño;
                                 mat.materialPatrones((float)ArMod.DatosModificados[Modificados[i]].R / 256, (float)ArMod.DatosModificados[Modificados[i]].G / 256, (float)ArMod.DatosModificados[Modificados[i]].B / 256);
                             }
                             // Shape 0 is a sphere, 2 a cone, 3 a cylinder; any other code draws
                             // nothing. The cone and cylinder are shifted back by their size so
                             // they are centred on the point.
-                            switch (color)
+                            switch (forma)
                             {
                                 case 0:
                                     GLU.gluSphere(quad, tamaño, 10, 10);
@@ -455,7 +455,7 @@ namespace Prisma.Estructuras
                             // Restores the group's style so the next sample is unaffected.
                             if (Modificados[i] > -1)
                             {
-                                color = Patron[j, 3];
+                                forma = Patron[j, 3];
                                 tamaño = Patron[j, 4];
                                 mat.materialPatrones(ColoresPatrones[j, 0] / 256f, ColoresPatrones[j, 1] / 256f, ColoresPatrones[j, 2] / 256f);
                             }
@@ -494,7 +494,7 @@ namespace Prisma.Estructuras
         {
             radioe = radio_esfera;
             OpenGL.glDepthFunc(OpenGL.GL_ALWAYS);
-            int color;
+            int forma;
             int tamaño;
             int x = 0;
             int j = 0;
@@ -505,11 +505,11 @@ namespace Prisma.Estructuras
             OpenGL.glEnable(OpenGL.GL_BLEND);
             while (j < Cantidad_Patrones)
             {
-                bool A =(Patron[j, 5] == 2 | (rep == "Magnetita" & Patron[j, 5] == 0 | rep == "Ulvoespinelo" & Patron[j, 5] == 1));
-                if (Patron[j, 2] == 1 & A)
+                bool tiene_rep = (Patron[j, 5] == 2 | (rep == "Magnetita" & Patron[j, 5] == 0 | rep == "Ulvoespinelo" & Patron[j, 5] == 1));
+                if (Patron[j, 2] == 1 & tiene_rep)
                 {
                     x = Patron[j, 0];
-                    color = Patron[j, 3];
+                    forma = Patron[j, 3];
                     tamaño = Patron[j, 4];
                     {
                         while (x <= Patron[j, 1])
@@ -525,11 +525,11 @@ namespace Prisma.Estructuras
                             OpenGL.glTranslatef(Coordenadas.X(x, rep), Coordenadas.Y(x, rep), Coordenadas.Z(x, rep));
                             if (Modificados[x] > -1)
                             {
-                                color = ArMod.DatosModificados[Modificados[x]].forma;
+                                forma = ArMod.DatosModificados[Modificados[x]].forma;
                                 tamaño = ArMod.DatosModificados[Modificados[x]].tamaño;
                                 mat.materialPatrones((float)ArMod.DatosModificados[Modificados[x]].R / 256, (float)ArMod.DatosModificados[Modificados[x]].G / 256, (float)ArMod.DatosModificados[Modificados[x]].B / 256);
                             }
-                            switch (color)
+                            switch (forma)
                             {
                                 case 0: GLU.gluSphere(quad, tamaño, 10, 10); break;
                                 case 2:
@@ -551,7 +551,7 @@ namespace Prisma.Estructuras
                             }
                             if (Modificados[x] > -1)
                             {
-                                color = Patron[j, 3];
+                                forma = Patron[j, 3];
                                 tamaño = Patron[j, 4];
                                 mat.materialElemNoSeleccionado(ColoresPatrones[0, 0] / 256f, ColoresPatrones[0, 1] / 256f, ColoresPatrones[0, 2] / 256f);
                             }
