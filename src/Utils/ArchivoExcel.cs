@@ -121,26 +121,26 @@ namespace Prisma.Utils
             string col = "A"; string fila = "1";
             rango = col + fila;
             string temp;
-            Int32 con = 0; bool con1 = false, con2 = false;
+            bool completo_mag = false, completo_ulv = false;
             temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-            while ((!con1 | !con2) & temp != "")
+            while ((!completo_mag | !completo_ulv) & temp != "")
             {
-                if (temp == "sample") { sample = col; con++; }
-                else if (temp == "MgAl2O4") { MgAl2O4 = col; con++; }
-                else if (temp == "FeAl2O4") { FeAl2O4 = col; con++; }
-                else if (temp == "MgCr2O4") { MgCr2O4 = col; con++; }
-                else if (temp == "MgFe2O4") { MgFe2O4 = col; con++; }
-                else if (temp == "MgTiO4") { MgTiO4 = col; con++; }
-                else if (temp == "FeCr2O4") { FeCr2O4 = col; con++; }
-                else if (temp == "Fe3O4") { FeFe2O4 = col; con++; }
-                else if (temp == "Fe2TiO4") { Fe2TiO4 = col; con++; }
+                if (temp == "sample") { sample = col; }
+                else if (temp == "MgAl2O4") { MgAl2O4 = col; }
+                else if (temp == "FeAl2O4") { FeAl2O4 = col; }
+                else if (temp == "MgCr2O4") { MgCr2O4 = col; }
+                else if (temp == "MgFe2O4") { MgFe2O4 = col; }
+                else if (temp == "MgTiO4") { MgTiO4 = col; }
+                else if (temp == "FeCr2O4") { FeCr2O4 = col; }
+                else if (temp == "Fe3O4") { FeFe2O4 = col; }
+                else if (temp == "Fe2TiO4") { Fe2TiO4 = col; }
                 col = AvanzarColumna(col);
                 rango = col + fila;
                 temp = xlHoja1.get_Range(rango, System.Reflection.Missing.Value).Text.ToString();
-                con1 = (sample != "" & MgAl2O4 != "" & FeAl2O4 != ""
+                completo_mag = (sample != "" & MgAl2O4 != "" & FeAl2O4 != ""
                     & MgCr2O4 != "" & MgFe2O4 != "" & FeCr2O4 != "" & FeFe2O4 != "");
                 //el cuarto caso es para fuentes que solo tengan rep de ulvoespinel
-                con2 = (sample != "" & MgAl2O4 != "" & FeAl2O4 != ""
+                completo_ulv = (sample != "" & MgAl2O4 != "" & FeAl2O4 != ""
                     & MgCr2O4 != "" & MgTiO4 != "" 
                     & FeCr2O4 != "" & Fe2TiO4 != "");
 
@@ -148,7 +148,7 @@ namespace Prisma.Utils
 
             // The decimal style is judged from a single cell, the FeAl2O4 value in row 2, and
             // applied to every row.
-            if (con1 | con2)
+            if (completo_mag | completo_ulv)
             {
                 // Appending the int 2 builds an address like "C2", the first data row of the
                 // FeAl2O4 column.
@@ -160,11 +160,11 @@ namespace Prisma.Utils
                 else
                     separa_punto = true;
             }
-            if (con1&con2)
+            if (completo_mag&completo_ulv)
                 return 2;
-            else if (con1) 
+            else if (completo_mag) 
                 return 0;
-            else if (con2) 
+            else if (completo_ulv) 
                 return 1;
             else return -1;
         }
@@ -298,7 +298,7 @@ namespace Prisma.Utils
         /// Release failures are swallowed so that closing can go on. Setting o to null clears only
         /// the local copy, not the field that was passed in.
         /// </summary>
-        void NAR(object o)
+        void Liberar(object o)
         {
             ///to get rid of ex2010
             try
@@ -319,13 +319,13 @@ namespace Prisma.Utils
         /// </summary>
         public void CerrarArchivo()
         {
-            NAR(xlHoja1);
+            Liberar(xlHoja1);
             // A workbook that failed to open is not there to close; the application still quits.
             if (xlLibro != null) xlLibro.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-            NAR(xlHojas);
-            NAR(xlLibro);
+            Liberar(xlHojas);
+            Liberar(xlLibro);
             _xlApp.Quit();
-            NAR(_xlApp);
+            Liberar(_xlApp);
             sample = "";
             MgAl2O4 = "";
             FeAl2O4 = "";
