@@ -11,8 +11,8 @@ using Xunit;
 
 namespace Prisma.Tests
 {
-    /// <summary>One test for each job of the main window, reached as a user reaches it.</summary>
-    public class JobTests
+    /// <summary>One test for each task of the main window, reached as a user reaches it.</summary>
+    public class MainWindowTests
     {
         static Estructura_Patron Patrones(Form1 f) { return Ui.C<Estructura_Patron>(f, "Patrones"); }
         static MyView Vista(Form1 f) { return Ui.C<MyView>(f, "view"); }

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Prisma.Tests
 {
-    /// <summary>The rules the jobs rest on: ranges, column stepping, bases, edit records, projections.</summary>
-    public class RuleTests
+    /// <summary>The rules the window rests on: ranges, column stepping, bases, edit records, projections.</summary>
+    public class DataTests
     {
         [Fact]
         public void AQuePatronPertenece_FindsTheRangeHoldingASample_AndMinusOneOutside()
