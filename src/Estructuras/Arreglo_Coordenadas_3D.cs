@@ -117,7 +117,7 @@ namespace Prisma.Estructuras
                 OpenGL.glPushMatrix();
                 GLU.gluLookAt(Camara.camara.eye_x, Camara.camara.eye_y, Camara.camara.eye_z, Camara.camara.centro_x, Camara.camara.centro_y, Camara.camara.centro_z, 0, 0, Camara.camara.up);
                 OpenGL.glTranslatef(X(i, Prisma.representacion), Y(i, Prisma.representacion), Z(i, Prisma.representacion));
-                GLU.gluCylinder(quad, 1, 0, 3 , 20, 1);
+                GLU.gluCylinder(quad, 1, 0, altura, 20, 1);
                 OpenGL.glPopMatrix();
                 i++;
             }
